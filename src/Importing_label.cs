@@ -15,7 +15,7 @@ namespace garveRix
         {
             this.form = form;
             this.AutoSize = true;
-            this.ForeColor = S.eC_green;
+            this.ForeColor = S.pribeVik;
             this.Location = new System.Drawing.Point(123, 0);
             this.Name = "Editing_label";
             this.Size = new System.Drawing.Size(78, 25);
@@ -34,7 +34,7 @@ namespace garveRix
             }
             else
             {
-                this.ForeColor = S.eC_green;
+                this.ForeColor = S.pribeVik;
             }               
         }
         public void draw_Importing_label_ON(System.Object sender, System.EventArgs e)
@@ -48,7 +48,7 @@ namespace garveRix
         {
             if (form is Form_Importing == false)
             {
-                this.ForeColor = S.eC_green;
+                this.ForeColor = S.pribeVik;
             }
         }
         public void click_Importing_label(System.Object sender, MouseEventArgs e)

@@ -16,5 +16,9 @@ namespace garveRix
         public static Font font_large = new Font("Ebrima",32);
         public static Font font_small = new Font("Ebrima", 16);
         public static Font font_smaller = new Font("Ebrima", 12, FontStyle.Bold);
+        /// <summary>
+        /// Slots of control.is_window_open.
+        /// </summary>
+        public enum WINDOW { SOLDERING, IMPORT, SEARCH, SETTINGS, LANGUAGES, COLORPROFILE, INFO }
     }
 }
