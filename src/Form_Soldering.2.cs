@@ -252,12 +252,10 @@ namespace garveRix
         {
             if (control.is_process == false)
             {
-                // The extension is set on the Excel dialog, but the dialog that is shown is the
-                // process one, so its own settings decide the file name.
                 saveFileDialog_excel.DefaultExt = "xlsx";
-                if (saveFileDialog_process.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog_excel.ShowDialog() == DialogResult.OK)
                 {
-                    string excel_name = saveFileDialog_process.FileName;
+                    string excel_name = saveFileDialog_excel.FileName;
                     excel_saving excel_save = new excel_saving();
                     List<int> x_axis = new List<int>();
                     List<int> pcb = new List<int>();
@@ -436,10 +434,7 @@ namespace garveRix
                         {
                             i++;
                         }
-                        // Unlike the button handler, this always ends at the last point above the
-                        // limit, so each run counts one second less. The same points as above
-                        // count 4 seconds.
-                        int end = control_lines.PCB_line[i - 1].X;
+                        int end = (i < control_lines.PCB_line.Count) ? control_lines.PCB_line[i].X : control_lines.PCB_line[i - 1].X;
                         counter += (end - begin);
                     }
                     else
@@ -537,9 +532,7 @@ private void get_test_report()
                     {
                         i++;
                     }
-                    // This uses the same end rule as the Enter key handler, not the one in
-                    // count_temp_button_Click.
-                    int end = control_lines.PCB_line[i - 1].X;
+                    int end = (i < control_lines.PCB_line.Count) ? control_lines.PCB_line[i].X : control_lines.PCB_line[i - 1].X;
                     counter += (end - begin);
                 }
                 else

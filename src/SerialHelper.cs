@@ -112,17 +112,13 @@ namespace garveRix
         /// <param name="message">The message to send (string)</param>
         public static void serial_send(UsbHidPort usb, string message)
         {
-            // Nothing is sent unless serial_access is set, because the inner check below also
-            // requires it.
+            // Only the handshake goes out before serial_access is set.
             if ((control.serial_access) || (message == "#ZGA 8256\r\n"))            // Are we able to send data
             {
 
                 try
                 {
-                    if (control.serial_access)
-                    {
-                        send_usb(usb, message);
-                    }
+                    send_usb(usb, message);
                 }
                 catch (Exception exc)
                 {

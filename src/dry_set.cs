@@ -73,7 +73,7 @@ namespace garveRix
             if ((num <= advanced_settings.max_dry_temp) && ((num >= advanced_settings.min_dry_temp) && ((num2 <= advanced_settings.max_dry_time) && (num2 >= advanced_settings.min_dry_time))))
             {
                 MY_Process controlPoints = new MY_Process();
-                control.actual_program_num = 9;
+                control.actual_program_num = 10;
                 controlPoints.program_name = "DRY";
                 controlPoints.start_temp = 80;
                 controlPoints.preheat1_temp = num;
@@ -92,6 +92,7 @@ namespace garveRix
                 controlPoints.is_preheat3 = false;
                 string path = settings.app_path + @"User\process_programs\program10.prc";
                 controlPoints.save_ctrlpts(path);
+                control.processes_set(9, controlPoints);
             }
         }
 

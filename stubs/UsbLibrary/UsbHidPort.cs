@@ -3,6 +3,7 @@
 // back on their own thread as 65-byte reports, as the real device sends them. The oven is present
 // unless the environment variable OVEN_ABSENT is set.
 using System;
+using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.Text;
 using System.Threading;
@@ -31,31 +32,43 @@ namespace UsbLibrary
         private readonly UsbHidPort port;
         private readonly Oven oven;
         private readonly StringBuilder frame = new StringBuilder();
+        private readonly BlockingCollection<string> frames = new BlockingCollection<string>();
 
+        /// <summary>
+        /// The oven takes the frames in order on a thread of its own.
+        /// </summary>
         internal SpecifiedDevice(UsbHidPort port)
         {
             this.port = port;
             oven = new Oven(Send);
+            Thread worker = new Thread(delegate () { foreach (string text in frames.GetConsumingEnumerable()) oven.Receive(text); });
+            worker.IsBackground = true;
+            worker.Start();
         }
 
         /// <summary>
-        /// Takes one report: byte 0 is the report number, the rest ASCII. A frame ends in "\r\n";
-        /// what follows it in the same report is left over from an earlier report and dropped.
+        /// Takes one report: byte 0 is the report number, the rest ASCII. A frame ends in "\r\n"
+        /// (what follows it in the same report is left over from an earlier report and dropped),
+        /// or, for the lines sent without one, where the zero padding of its report begins.
         /// </summary>
         public void SendData(byte[] data)
         {
             lock (frame)
             {
-                for (int i = 1; i < data.Length && data[i] != 0; i++)
+                for (int i = 1; i < data.Length; i++)
                 {
-                    frame.Append((char)data[i]);
-                    if (frame.Length >= 2 && frame[frame.Length - 2] == '\r' && frame[frame.Length - 1] == '\n')
+                    bool padding = data[i] == 0;
+                    if (!padding)
+                        frame.Append((char)data[i]);
+                    bool line_end = frame.Length >= 2 && frame[frame.Length - 2] == '\r' && frame[frame.Length - 1] == '\n';
+                    if (line_end || (padding && frame.Length > 0))
                     {
-                        string text = frame.ToString(0, frame.Length - 2);
+                        string text = frame.ToString(0, frame.Length - (line_end ? 2 : 0));
                         frame.Clear();
-                        ThreadPool.QueueUserWorkItem(delegate { oven.Receive(text); });
-                        break;
+                        frames.Add(text);
                     }
+                    if (line_end || padding)
+                        break;
                 }
             }
         }
