@@ -201,6 +201,7 @@ namespace garveRix
                 control_lines.PCB_line.Add(new Point(process_timer, temps[0]));
                 control_lines.top_line.Add(new Point(process_timer, temps[1]));
                 control_lines.bot_line.Add(new Point(process_timer, temps[2]));
+                drawObj2.new_temp(pb2);
             }
             return temps;
         }
@@ -285,13 +286,20 @@ namespace garveRix
         void redraw()
         {
             pb2.Image = memGraphics2.memoryBitmap;
+            drawObj2 = new DrawObject2(pb2, settings.colors, dg2.time);
+            pb2.Refresh();
+        }
+
+        /// <summary>
+        /// Each repaint of the plot draws the diagram into the buffer and shows it.
+        /// </summary>
+        private void pb2_Paint(object sender, PaintEventArgs e)
+        {
             if (memGraphics2.CanDoubleBuffer())
             {
-                drawObj2 = new DrawObject2(pb2, settings.colors, dg2.time);
                 drawObj2.Draw(memGraphics2.g, settings.colors, mes_time1.Text, mes_temp1.Text, mes_time2.Text, mes_temp2.Text, control.processes_get(control.actual_program_num - 1));
-                pb2.Image = memGraphics2.memoryBitmap;
+                e.Graphics.DrawImage(memGraphics2.memoryBitmap, 0, 0);
             }
-            pb2.Refresh();
         }
 
         /// <summary>

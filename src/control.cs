@@ -176,6 +176,7 @@ namespace garveRix
 
                 try
                 {
+                    feladat_lista.Clear();
                     String uzi = "";
                     // The first sixteen requests ask for fields 0 to F in hex. In aftersave_get, 0
                     // to 9 are the ten curve control points and A to F are the scalar settings.
@@ -237,8 +238,7 @@ namespace garveRix
                     feladat_lista.Add(uzi);
 
                     // Item 0 is sent directly below, so the counter starts at the next unsent
-                    // item. Requests are appended to feladat_lista and it is not cleared here, so
-                    // anything left from an earlier sync still comes before them.
+                    // item.
                     feladat_lista_szamlalo = 1;
 
                     SerialHelper.serial_send(usb, feladat_lista[0]);
