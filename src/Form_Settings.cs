@@ -322,6 +322,8 @@ namespace garveRix
         {
             if (this.Visible)
             {
+                // Under Mono a modal page that was hidden rather than closed leaves this one disabled.
+                Enabled = true;
              
                 set_language();
             }

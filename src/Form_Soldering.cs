@@ -343,6 +343,7 @@ namespace garveRix
                         label24.Text = "Ready";
                         control.oven_status = "Ready|";
                         control.doorstate = false;
+                        control.is_process = false;
                         is_synced = false;
                     }
                     // The buttons are enabled again while a process is flagged only when the door
@@ -1204,6 +1205,8 @@ namespace garveRix
         {
             if (Visible == true)
             {
+                // Under Mono a modal page that was hidden rather than closed leaves this one disabled.
+                Enabled = true;
 
                 // Each time the form is shown, language, colours and the current program are
                 // applied again. The active program's button is disabled and turned yellow.

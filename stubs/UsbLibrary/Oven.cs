@@ -40,7 +40,8 @@ namespace UsbLibrary
         private const double IdleRate = 1.5;      // degrees a second while the oven stands
         private const double CoolEnd = 50.0;      // the cool-down zone ends below this
 
-        private const int StRunning = 0x1, StReflow = 0x8, StCooling = 0x800;
+        private const int StRunning = 0x1, StDoorOpen = 0x4, StReflow = 0x8, StCooling = 0x800;
+        private const int DoorOpenTime = 3;       // seconds the door stands open after a run
         private const int StSoldering = 0x800000, StRefSave = 0x1000000, StRefRun = 0x2000000;
 
         private readonly Action<string> send;
@@ -59,7 +60,7 @@ namespace UsbLibrary
         private int bottom_value;
         private int mode_bit;
         private bool reference;
-        private int elapsed, hold_left, peak;
+        private int elapsed, hold_left, peak, door_left;
         private int question;
         private double pcb = Ambient, top = Ambient, bot = Ambient;
         private readonly List<string> samples = new List<string>();
@@ -172,7 +173,8 @@ namespace UsbLibrary
                 if (zone == 7 || zone == 8) st |= StReflow;
                 if (zone == 9) st |= StCooling;
             }
-            return "@3 S " + st.ToString("X8") + " " + (running ? elapsed : 0).ToString("X4") + " "
+            if (door_left > 0) st |= StDoorOpen;
+            return "@3 S " + st.ToString("X8") + " " + elapsed.ToString("X4") + " "
                 + run_slot + " " + zone + " " + question + " 0";
         }
 
@@ -309,6 +311,7 @@ namespace UsbLibrary
             zone = 0;
             elapsed = 0;
             hold_left = 0;
+            door_left = 0;
             mode_bit = StSoldering;
             question = 1;
             return true;
@@ -378,6 +381,11 @@ namespace UsbLibrary
             {
                 if (!running || question == 1)
                 {
+                    // After a run the door stands open for a while, the time still counting.
+                    if (door_left > 0 && --door_left > 0)
+                        elapsed++;
+                    else
+                        elapsed = 0;
                     pcb = Toward(pcb, Ambient, IdleRate);
                     top = Toward(top, Ambient, IdleRate);
                     bot = Toward(bot, Ambient, IdleRate);
@@ -393,7 +401,10 @@ namespace UsbLibrary
                     if (pcb <= CoolEnd)
                     {
                         bool saved = reference;
+                        int time = elapsed;
                         Stop("finished");
+                        elapsed = time;
+                        door_left = DoorOpenTime;
                         if (saved)
                         {
                             slots[run_slot].has_ref = true;
