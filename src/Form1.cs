@@ -47,7 +47,9 @@ namespace garveRix
             Settings_label.Text = settings.lang["Form1_Settings_label"];
 
             label_product.Text = Application.ProductName;
-            label_version.Text = "Version " + Application.ProductVersion;
+            // The assembly version; Application.ProductVersion carries the build's source
+            // revision as well.
+            label_version.Text = "Version " + typeof(Form1).Assembly.GetName().Version.ToString();
             // The language files have no key for this state, so the same text as the soldering
             // page's connection label is used.
             if (control.serial_access)
@@ -64,6 +66,10 @@ namespace garveRix
         {
             if (this.Visible)
             {
+                // Under Mono, ShowDialog disables every open form, hidden ones too, and enables
+                // them again only when the dialog closes; a page hidden by the header links
+                // and shown again would stay disabled.
+                this.Enabled = true;
                 set_language();
             }
         }

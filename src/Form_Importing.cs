@@ -202,6 +202,10 @@ namespace garveRix
         {
             if (this.Visible)
             {
+                // Under Mono, ShowDialog disables every open form, hidden ones too, and enables
+                // them again only when the dialog closes; a page hidden by the header links
+                // and shown again would stay disabled.
+                this.Enabled = true;
                 set_language();
                 write_fields();
             }
