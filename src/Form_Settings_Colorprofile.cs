@@ -108,25 +108,13 @@ namespace garveRix
             {
                 return;
             }
-            string old_value = settings.settings_list["colorprofile"];
             string new_value = (string)listBox1.SelectedItem;
-            if (new_value == old_value)
+            if (new_value == settings.settings_list["colorprofile"])
             {
                 return;
             }
             settings.settings_list["colorprofile"] = new_value;
-            try
-            {
-                settings.read_colors();
-            }
-            catch (Exception)
-            {
-                // The chosen file could not be read: the previous choice is read again and shown.
-                settings.settings_list["colorprofile"] = old_value;
-                settings.read_colors();
-                fill_list();
-                return;
-            }
+            settings.read_colors();
             settings.save_settings();
             set_language();
         }

@@ -109,27 +109,14 @@ namespace garveRix
             {
                 return;
             }
-            string old_value = settings.settings_list["language"];
             string new_value = (string)listBox1.SelectedItem;
-            if (new_value == old_value)
+            if (new_value == settings.settings_list["language"])
             {
                 return;
             }
             settings.settings_list["language"] = new_value;
-            try
-            {
-                settings.read_language();
-                settings.read_explanations();
-            }
-            catch (Exception)
-            {
-                // The chosen file could not be read: the previous choice is read again and shown.
-                settings.settings_list["language"] = old_value;
-                settings.read_language();
-                settings.read_explanations();
-                fill_list();
-                return;
-            }
+            settings.read_language();
+            settings.read_explanations();
             settings.save_settings();
             set_language();
         }
