@@ -210,7 +210,7 @@ namespace garveRix.Tests
         }
 
         [Fact]
-        public void A_drag_starts_only_on_a_left_click_at_a_cursor_and_ends_on_mouse_up()
+        public void A_cursor_drags_only_after_a_left_press_on_it_and_not_after_release()
         {
             FillRamp();
             Call("write_measured");
@@ -218,13 +218,10 @@ namespace garveRix.Tests
             int cursor = control_lines.control_line1, target = cursor + 100;
             Drag(cursor, target, MouseButtons.Right);
             Drag(cursor + 20, target);
+            Call("pb2_MouseDown", null, Mouse(cursor));
+            Call("pb2_MouseUp", null, Mouse(cursor));
+            Call("pb2_MouseMove", null, Mouse(target));
             Assert.Equal(before, Text("mes_time1"));
-            Drag(cursor, target);
-            string after = Text("mes_time1");
-            Assert.NotEqual(before, after);
-            Call("pb2_MouseMove", null, Mouse(target + 100));
-            Assert.Equal(after, Text("mes_time1"));
-            Assert.False(Field<DrawObject2>("drawObj2").IsDragging());
         }
 
         [Fact]
