@@ -67,6 +67,8 @@ namespace garveRix
             usb = control.usb;
             InitializeComponent();
             set_view();
+            // The plot takes its size before the buffer and the cursors are set up.
+            PerformLayout();
             control.is_window_open[0] = this;
             memGraphics2.CreateDoubleBuffer(pb2.CreateGraphics(), pb2.Width, pb2.Height);
             dg2 = new diagram2(pb2, memGraphics2.g, 360);
@@ -286,7 +288,10 @@ namespace garveRix
         void redraw()
         {
             pb2.Image = memGraphics2.memoryBitmap;
-            drawObj2 = new DrawObject2(pb2, settings.colors, dg2.time);
+            if (drawObj2.time != dg2.time)
+            {
+                drawObj2 = new DrawObject2(pb2, settings.colors, dg2.time);
+            }
             pb2.Refresh();
         }
 
