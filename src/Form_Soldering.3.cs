@@ -391,10 +391,11 @@ namespace garveRix
             write_form(control.actual_program_num - 1);
         }
 
+        /// <summary>
+        /// The colour profile paints the plot.
+        /// </summary>
         void set_colors()
         {
-            tableLayoutPanel2.BackColor = settings.colors[9];
-            tableLayoutPanel2.ForeColor = settings.colors[10];
             redraw();
         }
 

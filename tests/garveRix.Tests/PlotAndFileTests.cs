@@ -194,6 +194,7 @@ namespace garveRix.Tests
         void Drag(int x0, int x1, MouseButtons button = MouseButtons.Left)
         {
             Call("pb2_MouseDown", null, Mouse(x0, button));
+            Call("pb2_MouseMove", null, Mouse((x0 + x1) / 2, button));
             Call("pb2_MouseMove", null, Mouse(x1, button));
             Call("pb2_MouseUp", null, Mouse(x1, button));
         }
