@@ -189,11 +189,11 @@ namespace garveRix.Tests
             ini.IniWriteValue("one", "a", "1");
             Assert.Equal(new[] { "[one]", "a=1" }, File.ReadAllLines(path));
 
-            File.AppendAllLines(path, new[] { "b=2", "[two]", "a=3" });
-            ini.IniWriteValue("one", "a", "9");   // in place
-            ini.IniWriteValue("one", "c", "4");   // added at the end of its section
-            ini.IniWriteValue("three", "d", "5"); // new section at the end
-            Assert.Equal(new[] { "[one]", "a=9", "b=2", "c=4", "[two]", "a=3", "[three]", "d=5" }, File.ReadAllLines(path));
+            File.AppendAllLines(path, new[] { "b=2", "c=3", "[two]", "b=5" });
+            ini.IniWriteValue("one", "b", "9");   // in place
+            ini.IniWriteValue("one", "d", "4");   // added at the end of its section
+            ini.IniWriteValue("three", "e", "6"); // new section at the end
+            Assert.Equal(new[] { "[one]", "a=1", "b=9", "c=3", "d=4", "[two]", "b=5", "[three]", "e=6" }, File.ReadAllLines(path));
         }
 
         // ---- settings.read_colors ----

@@ -70,6 +70,7 @@ namespace garveRix.Tests
                 if (opened.Contains(control.is_window_open[i])) control.is_window_open[i] = null;
             search.Form.Hide();
             control.usb = oldUsb;
+            control.actual_program_num = 1;
         }
 
         static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
@@ -97,8 +98,8 @@ namespace garveRix.Tests
             return form;
         }
 
-        /// <summary>Runs act and returns how many modal windows (message boxes) had to be closed.</summary>
-        internal static int Modals(Action act)
+        /// <summary>Runs act and returns how many modal windows (message boxes, ShowDialog pages) it had to close.</summary>
+        static int Modals(Action act)
         {
             int closed = 0;
             using (var timer = new Timer { Interval = 3000 })
@@ -132,7 +133,7 @@ namespace garveRix.Tests
                 (settingsPage, "Logo_table", info) };
             foreach (var step in steps)
             {
-                Raise(Get<Control>(step.from, step.link), "OnMouseDown");
+                Assert.Equal(0, Modals(() => Raise(Get<Control>(step.from, step.link), "OnMouseDown")));
                 Assert.True(step.to.Visible, step.link);
                 Assert.False(step.from.Visible, step.link);
                 Assert.Equal(step.from.Location, step.to.Location);
@@ -189,14 +190,17 @@ namespace garveRix.Tests
                 Assert.Equal(new[] { "de", "en" }, languages.Items.Cast<string>());
                 Assert.Equal(("light", "en"), ((string)colours.SelectedItem, (string)languages.SelectedItem));
 
-                colours.SelectedItem = "dark";
-                languages.SelectedItem = "de";
                 var file = new IniFile(ini);
+                colours.SelectedItem = "dark";
+                Assert.Equal("dark", file.IniReadValue("settings", "colorprofile"));
+                languages.SelectedItem = "de";
                 Assert.Equal(("dark", "de"), (file.IniReadValue("settings", "colorprofile"), file.IniReadValue("settings", "language")));
                 Assert.StartsWith("Erste", settings.explanations["Preheat1"]);
 
                 soldering.Show();
-                Assert.Equal(Color.FromArgb(0x2D, 0x2D, 0x30), Get<Control>(soldering, "tableLayoutPanel2").BackColor);
+                Application.DoEvents(); // lets the plot paint
+                var plot = (Bitmap)Get<PictureBox>(soldering, "pb2").Image; // painted with the profile's background
+                Assert.Equal(Color.FromArgb(0x1E, 0x1E, 0x1E), plot.GetPixel(1, plot.Height - 2));
                 Assert.Equal("Vorheizen 1", Get<Control>(soldering, "Preheat1_label").Text);
             }
             finally
