@@ -52,7 +52,7 @@ namespace TestPdfFileWriter
                 y += 24;
 
                 int num = control.actual_program_num;
-                MY_Process proc = (num >= 1 && num <= 10) ? control.processes_get(num - 1) : null;
+                MY_Process proc = control.processes_get(num - 1);
                 gfx.DrawString("Program " + num + ": " + (proc != null ? proc.program_name : "-"), bold, XBrushes.Black, Margin, y + 10);
                 y += 16;
                 if (proc != null)
@@ -105,32 +105,23 @@ namespace TestPdfFileWriter
         {
             return new string[][]
             {
-                new[] { Text("Editing_Preheat1_text", "Preheat 1"), Zone(p.is_preheat1, p.preheat1_temp, p.preheat1_time) },
-                new[] { Text("Editing_Preheat2_text", "Preheat 2"), Zone(p.is_preheat2, p.preheat2_temp, p.preheat2_time) },
-                new[] { Text("Editing_Preheat3_text", "Preheat 3"), Zone(p.is_preheat3, p.preheat3_temp, p.preheat3_time) },
-                new[] { Text("Editing_Solder_text", "Reflow"), Zone(true, p.solder_temp, p.solder_time) },
-                new[] { Text("Editing_DoorOpen_temp_text", "Door open"), p.dooropen_temp + " °C" },
-                new[] { Text("Editing_Hood_checkbox", "Hood"), p.is_hood ? "ON" : "OFF" },
-                new[] { Text("FormSoldering_Bottom_heat_label", "Bottom heat"),
+                new[] { settings.lang["Editing_Preheat1_text"], Zone(p.is_preheat1, p.preheat1_temp, p.preheat1_time) },
+                new[] { settings.lang["Editing_Preheat2_text"], Zone(p.is_preheat2, p.preheat2_temp, p.preheat2_time) },
+                new[] { settings.lang["Editing_Preheat3_text"], Zone(p.is_preheat3, p.preheat3_temp, p.preheat3_time) },
+                new[] { settings.lang["Editing_Solder_text"], Zone(true, p.solder_temp, p.solder_time) },
+                new[] { settings.lang["Editing_DoorOpen_temp_text"], p.dooropen_temp + " °C" },
+                new[] { settings.lang["Editing_Hood_checkbox"], p.is_hood ? "ON" : "OFF" },
+                new[] { settings.lang["FormSoldering_Bottom_heat_label"],
                     p.set_follow ? "Follow " + p.follow_temp + " °C" : "Set " + p.set_bot_temp + " °C" },
-                new[] { Text("FormSoldering_Temp_corr_label", "Temperature correction"),
+                new[] { settings.lang["FormSoldering_Temp_corr_label"],
                     p.is_temp_corr ? p.temp_corr_value + " at " + p.temp_corr_at : "No" },
-                new[] { Text("Editing_HeatUp_condition_text", "Heat-up condition"), p.is_heatup_condition ? "Yes" : "No" },
+                new[] { settings.lang["Editing_HeatUp_condition_text"], p.is_heatup_condition ? "Yes" : "No" },
             };
         }
 
         private static string Zone(bool on, int temp, int time)
         {
             return on ? temp + " °C, " + time + " s" : "X";
-        }
-
-        /// <summary>
-        /// The language text of key, or the plain fallback when the key is missing or empty.
-        /// </summary>
-        private static string Text(string key, string fallback)
-        {
-            string value;
-            return settings.lang.TryGetValue(key, out value) && !string.IsNullOrEmpty(value) ? value : fallback;
         }
     }
 }
