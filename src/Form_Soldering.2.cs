@@ -296,9 +296,9 @@ namespace garveRix
         {
             if (saveFileDialog_picture.ShowDialog() == DialogResult.OK)
             {
-                // ".png" is always added to the chosen name, and the bitmap is saved with
+                // The dialog adds ".png" from its filter, and the bitmap is saved with
                 // Image.Save's default format for a bare path.
-                string savingfile_path = saveFileDialog_picture.FileName + ".png";
+                string savingfile_path = saveFileDialog_picture.FileName;
                 Image img = memGraphics2.memoryBitmap;
                 img.Save(savingfile_path);
             }
@@ -310,9 +310,7 @@ namespace garveRix
             {
                 if (saveFileDialog_process.ShowDialog() == DialogResult.OK)
                 {
-                    // ".sdg" is always added, so a name that already ends in it is saved with the
-                    // extension twice.
-                    string conversion_name = saveFileDialog_process.FileName + ".sdg";
+                    string conversion_name = saveFileDialog_process.FileName;
                     StreamWriter conversion_sw = new StreamWriter(conversion_name);
                     // An empty PCB line is written as -1 in the PCB column. Rows follow the top
                     // line count and take their X from the bottom line, so all three lists are

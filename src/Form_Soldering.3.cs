@@ -324,9 +324,9 @@ namespace garveRix
         void write_measured()
         {
             measured();
-            mes_time1.Text = dg2.sec_to_time(control_lines.real_measure1.X + control_lines.start_draw);
+            mes_time1.Text = dg2.sec_to_time(control_lines.real_measure1.X);
             mes_temp1.Text = control_lines.real_measure1.Y + "°C";
-            mes_time2.Text = dg2.sec_to_time(control_lines.real_measure2.X + control_lines.start_draw);
+            mes_time2.Text = dg2.sec_to_time(control_lines.real_measure2.X);
             mes_temp2.Text = control_lines.real_measure2.Y + "°C";
             redraw();
         }

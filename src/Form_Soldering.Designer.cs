@@ -401,7 +401,7 @@ namespace garveRix
             this.buttonBOT.AutoSize = true;
             this.buttonBOT.Text = "BOT";
             this.buttonBOT.UseVisualStyleBackColor = true;
-            this.buttonBOT.ForeColor = System.Drawing.Color.Green;
+            this.buttonBOT.ForeColor = System.Drawing.Color.FromArgb(224, 112, 0);
             this.buttonBOT.Click += new System.EventHandler(this.buttonBOT_Click);
             this.buttonBOT.Name = "buttonBOT";
             // 
@@ -574,7 +574,7 @@ namespace garveRix
             this.BOT_temp_label.AutoSize = true;
             this.BOT_temp_label.Text = "NC";
             this.BOT_temp_label.Font = S.font_small;
-            this.BOT_temp_label.ForeColor = System.Drawing.Color.Green;
+            this.BOT_temp_label.ForeColor = System.Drawing.Color.FromArgb(224, 112, 0);
             this.BOT_temp_label.Name = "BOT_temp_label";
             // 
             // flowLayoutPanel5
@@ -892,6 +892,10 @@ namespace garveRix
             // saveFileDialog_process
             // 
             this.saveFileDialog_process.Filter = "Sdg Files (.sdg)|*.sdg";
+            // 
+            // saveFileDialog_picture
+            // 
+            this.saveFileDialog_picture.Filter = "Png Files (.png)|*.png";
             // 
             // saveFileDialog_excel
             // 

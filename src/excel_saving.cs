@@ -8,9 +8,8 @@ namespace garveRix
     public class excel_saving
     {
         /// <summary>
-        /// Starts Excel through COM. The loop starts at index 1, so element 0 of every list is
-        /// skipped and element i lands in row i+1. time, top_line and bot_line must be at least as
-        /// long as PCB_line. Values are written as text.
+        /// Starts Excel through COM. Row 1 holds the header and element i lands in row i+2. time,
+        /// top_line and bot_line must be at least as long as PCB_line. Values are written as text.
         /// </summary>
         public void excel_save_procedure(string file, List<int> time, List<int> PCB_line, List<int> top_line, List<int> bot_line)
         {
@@ -22,12 +21,12 @@ namespace garveRix
             worksheet.Cells[1, 2] = "PCB";
             worksheet.Cells[1, 3] = "TOP";
             worksheet.Cells[1, 4] = "BOT";
-            for (int i = 1; i < PCB_line.Count; i++)
+            for (int i = 0; i < PCB_line.Count; i++)
             {
-                worksheet.Cells[i + 1, 1] = time[i].ToString();
-                worksheet.Cells[i + 1, 2] = PCB_line[i].ToString();
-                worksheet.Cells[i + 1, 3] = top_line[i].ToString();
-                worksheet.Cells[i + 1, 4] = bot_line[i].ToString();
+                worksheet.Cells[i + 2, 1] = time[i].ToString();
+                worksheet.Cells[i + 2, 2] = PCB_line[i].ToString();
+                worksheet.Cells[i + 2, 3] = top_line[i].ToString();
+                worksheet.Cells[i + 2, 4] = bot_line[i].ToString();
             }
             // Adds another sheet before "Measure". Activate then brings "Measure" back to the
             // front.

@@ -291,7 +291,8 @@ namespace UsbLibrary
         }
 
         /// <summary>
-        /// "#3sC slot 1": takes the slot's zones and asks question 1 (a reference run?).
+        /// "#3sC slot 1": takes the slot's zones, forgets the previous run's samples and asks
+        /// question 1 (a reference run?).
         /// </summary>
         private bool Start(string slot_text)
         {
@@ -314,6 +315,7 @@ namespace UsbLibrary
             door_left = 0;
             mode_bit = StSoldering;
             question = 1;
+            samples.Clear();
             return true;
         }
 
@@ -329,7 +331,6 @@ namespace UsbLibrary
             {
                 reference = a == "1";
                 mode_bit = reference ? StRefSave : (slots[run_slot].has_ref ? StRefRun : StSoldering);
-                samples.Clear();
                 peak = 0;
                 Sample();
                 stage = -1;

@@ -129,7 +129,7 @@ namespace garveRix.Tests
             Fill(rows);
             var save = Field<SaveFileDialog>("saveFileDialog_process");
             Assert.Equal(0, Modal(() => Click("saveas_button_Click"), save, Path.Combine(dir, "run")));
-            string file = save.FileName + ".sdg";
+            string file = Path.Combine(dir, "run.sdg");
             Assert.Equal(new[] { "0,25,30,20", "1,26,32,21", "2,28,35,22" }, File.ReadAllLines(file));
 
             control_lines.PCB_line.Clear();
@@ -149,8 +149,8 @@ namespace garveRix.Tests
             Fill(Enumerable.Range(0, 200).Select(x => new[] { x, 150, 160, 140 }));
             Call("redraw");
             var dlg = Field<SaveFileDialog>("saveFileDialog_picture");
-            Assert.Equal(0, Modal(() => Click("saveas_pic_button_Click"), dlg, Path.Combine(dir, "plot")));
-            string file = dlg.FileName + ".png";
+            Assert.Equal(0, Modal(() => Click("saveas_pic_button_Click"), dlg, Path.Combine(dir, "plot.png")));
+            string file = Path.Combine(dir, "plot.png");
             Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(file).Take(4));
             using (var png = new Bitmap(file))
             {
@@ -166,7 +166,7 @@ namespace garveRix.Tests
         }
 
         [Fact]
-        public void Excel_export_writes_sheet_Measure_with_element_i_in_row_i_plus_1()
+        public void Excel_export_writes_sheet_Measure_with_element_i_in_row_i_plus_2()
         {
             string file = Path.Combine(dir, "run.xlsx");
             new excel_saving().excel_save_procedure(file, new List<int> { 0, 1, 2 }, new List<int> { 25, 26, 28 },
@@ -176,9 +176,10 @@ namespace garveRix.Tests
                 IXLWorksheet sheet = book.Worksheet("Measure");
                 string Row(int r) => string.Join(",", Enumerable.Range(1, 4).Select(c => sheet.Cell(r, c).GetString()));
                 Assert.Equal("sec,PCB,TOP,BOT", Row(1));
-                Assert.Equal("1,26,32,21", Row(2));
-                Assert.Equal("2,28,35,22", Row(3));
-                Assert.Equal(",,,", Row(4));
+                Assert.Equal("0,25,30,20", Row(2));
+                Assert.Equal("1,26,32,21", Row(3));
+                Assert.Equal("2,28,35,22", Row(4));
+                Assert.Equal(",,,", Row(5));
             }
         }
 
@@ -210,6 +211,25 @@ namespace garveRix.Tests
             Assert.InRange(s, 89, 90);
             Assert.Equal($"{s / 60:00}:{s % 60:00}", Text("mes_time1"));
             Assert.Equal((100 + s) + "°C", Text("mes_temp1"));
+        }
+
+        [Fact]
+        public void After_zoom_and_scroll_a_cursor_on_a_tick_shows_that_tick_s_time()
+        {
+            FillRamp();
+            var box = Field<MaskedTextBox>("maskedTextBox_measure");
+            box.Text = "02:00";
+            Call("maskedTextBox_measure_KeyDown", null, new KeyEventArgs(Keys.Return));
+            var bar = Field<HScrollBar>("hScrollBar1");
+            bar.Maximum = control_lines.top_line.Count;
+            bar.Value = 60;
+            Call("hScrollBar1_Scroll", null, new ScrollEventArgs(ScrollEventType.ThumbTrack, 60));
+            Assert.Equal(60, control_lines.start_draw);
+            int px, py;
+            Dg2.translate_ctrlpt_real_to_px(120 - control_lines.start_draw, 0, out px, out py);
+            Drag(control_lines.control_line1, px);
+            Assert.Equal("02:00", Text("mes_time1"));
+            Assert.Equal("220°C", Text("mes_temp1"));
         }
 
         [Fact]
@@ -371,8 +391,8 @@ namespace garveRix.Tests
             Fill(new[] { new[] { 0, 0, 30, 20 }, new[] { 1, 0, 32, 21 } });
             control_lines.PCB_line.Clear();
             var save = Field<SaveFileDialog>("saveFileDialog_process");
-            Assert.Equal(0, Modal(() => Click("saveas_button_Click"), save, Path.Combine(dir, "nopcb")));
-            Assert.Equal(new[] { "0,-1,30,20", "1,-1,32,21" }, File.ReadAllLines(save.FileName + ".sdg"));
+            Assert.Equal(0, Modal(() => Click("saveas_button_Click"), save, Path.Combine(dir, "nopcb.sdg")));
+            Assert.Equal(new[] { "0,-1,30,20", "1,-1,32,21" }, File.ReadAllLines(Path.Combine(dir, "nopcb.sdg")));
         }
 
         [Fact]
