@@ -192,14 +192,16 @@ namespace garveRix
                 catch (Exception e)
                 {
                     MessageBox.Show(e.Message);
+                    settings.ask_timer = true;
                 }
             }
             else
             {
                 MessageBox.Show("No USB connection!");
+                settings.ask_timer = true;
             }
-            // This runs on every path, including after an error or when there is no connection.
-            settings.ask_timer = true;
+            // Polling stays off while the requests run; the reply to the last profile turns it
+            // back on.
         }
 
         /// <summary>

@@ -151,12 +151,13 @@ namespace garveRix
         public void save_ctrlpts(string path)  
         // allows the user to save the process as a file in a user directed location
         {
+            System.IO.StreamWriter savefile = null;
             try
             {
                 // The constructor overwrites an existing file. The line order here must match the
                 // read order in check_open exactly: 33 lines, with pcb_size written both after
                 // colour and after the sensor flag.
-                System.IO.StreamWriter savefile = new System.IO.StreamWriter(path);
+                savefile = new System.IO.StreamWriter(path);
                 savefile.WriteLine(this.program_name);
                 savefile.WriteLine(this.preheat1_time.ToString());
                 savefile.WriteLine(this.preheat1_temp.ToString());
@@ -206,6 +207,11 @@ namespace garveRix
             {
                 MessageBox.Show("The save was NOT success! " + e.Message);
                 return;
+            }
+            finally
+            {
+                // A write that fails part way still releases the file.
+                if (savefile != null) savefile.Close();
             }
         }
 
@@ -474,6 +480,20 @@ namespace garveRix
                 send = "#3sJ " + this.self_num + " " + i.ToString("X") + " " + this.send_append(send);
                 control.feladat_lista.Add(send);
 
+                // The correction flag also goes out under D, before pcb_layers takes D below, so
+                // the oven keeps the layers; A above already carries the flag.
+                int tempcorr;
+                if(this.is_temp_corr)
+                {
+                    tempcorr=1;
+                    send = "#3sJ " + this.self_num + " D " + this.set_2byte(tempcorr.ToString("X"));
+                }
+                else
+                {
+                    tempcorr = 0;
+                    send = "#3sJ " + this.self_num + " D " + this.set_2byte(tempcorr.ToString("X"));
+                }
+                control.feladat_lista.Add(send);
                 i++;
                 send = "#3sJ " + this.self_num + " " + i.ToString("X") + " " + this.set_2byte(this.colour.ToString("X"));
                 control.feladat_lista.Add(send);
@@ -493,18 +513,6 @@ namespace garveRix
                 i++;
 
                 // From here on the index letters are fixed in the text rather than taken from i.
-                int tempcorr;
-                if(this.is_temp_corr)
-                {
-                    tempcorr=1;
-                    send = "#3sJ " + this.self_num + " D " + this.set_2byte(tempcorr.ToString("X"));
-                }
-                else
-                {
-                    tempcorr = 0;
-                    send = "#3sJ " + this.self_num + " D " + this.set_2byte(tempcorr.ToString("X"));
-                }
-                control.feladat_lista.Add(send);
                 i++;
 
                 int pcb_sensor_only_mes_val;
@@ -576,8 +584,9 @@ namespace garveRix
 
         public void sync_start_proc(UsbLibrary.UsbHidPort usb)
         {
-            // The start command is added after the profile entries, so it goes out last.
-            this.sync_dataprepare();
+            // The start command is added after the profile entries, so it goes out last. A
+            // program that fails the range check is neither sent nor started.
+            if (!this.sync_dataprepare()) return;
             string send = "#3sC ";
             string send_append = "";            
             // actual_program_num is one-based, so the command takes the slot number less one.

@@ -57,7 +57,7 @@ namespace garveRix
                     for (int i = 1; i <= valodikuldes_length & j < chTemp.Length; i++)
                     {
                         // Convert.ToByte throws for a character above 255. The catch below then
-                        // ends the send, so later reports are not sent.
+                        // ends the send, so later reports are not sent, and passes the error on.
                         aTemp[i] = Convert.ToByte(chTemp[j]);
 
                         j++;
@@ -81,6 +81,8 @@ namespace garveRix
                 // Sends the characters that did not fill a whole report.
                 if ((chTemp.Length % valodikuldes_length) != 0)
                 {
+                    // The last report is zero-padded, with nothing left of the report before it.
+                    Array.Clear(aTemp, 0, aTemp.Length);
                     aTemp[0] = 1;
                     for (int i = 1; i <= valodikuldes_length & j < chTemp.Length; i++)
                     {
@@ -103,7 +105,10 @@ namespace garveRix
 
             }
             catch (Exception er)
-            { }
+            {
+                // serial_send reports the failure and gives up serial access.
+                throw;
+            }
         }
 
         /// <summary>

@@ -128,6 +128,22 @@ namespace garveRix
                 command = "#3sD " + process.self_num + " " + i.ToString("X") + " " + process.send_append(command);
                 control.feladat_lista.Add(command);
 
+                //HŐMÉRS. Ï=11D1
+                // The correction flag also goes out under D, before pcb_layers takes D below, so
+                // the oven keeps the layers; A above already carries the flag.
+                int tempcorr;
+                if (process.is_temp_corr)
+                {
+                    tempcorr = 1;
+                    command = "#3sD " + process.self_num + " D " + process.set_2byte(tempcorr.ToString("X"));
+                }
+                else
+                {
+                    tempcorr = 0;
+                    command = "#3sD " + process.self_num + " D " + process.set_2byte(tempcorr.ToString("X"));
+                }
+                control.feladat_lista.Add(command);
+
 
                 //SZÍN Ê=11D1
                 i++;
@@ -156,22 +172,9 @@ namespace garveRix
                 command = "#3sD " + process.self_num + " " + i.ToString("X") + " " + process.set_2byte(process.pcb_type.ToString("X"));
                 control.feladat_lista.Add(command);
 
-                //HŐMÉRS. Ï=11D1
                 i++;
-                // From here the field is addressed by a fixed letter ("D" to "M") instead of i,
+                // From here the field is addressed by a fixed letter ("G" to "M") instead of i,
                 // though i still counts up.
-                int tempcorr;
-                if (process.is_temp_corr)
-                {
-                    tempcorr = 1;
-                    command = "#3sD " + process.self_num + " D " + process.set_2byte(tempcorr.ToString("X"));
-                }
-                else
-                {
-                    tempcorr = 0;
-                    command = "#3sD " + process.self_num + " D " + process.set_2byte(tempcorr.ToString("X"));
-                }
-                control.feladat_lista.Add(command);
 
                 //NYÁK MÉRT HŐM Ð=11D1
                 i++;

@@ -43,13 +43,14 @@ namespace garveRix
         /// </summary>
         public static void read_explanations()  // beolvassa a kommentek fájait
         {
+            StreamReader sr = null;
             try
             {
                 // For example, a language setting of "en" gives
                 // "<app_path>User\languages\explanation\en.lng". A missing "language" entry throws
                 // KeyNotFoundException.
                 string path = (app_path + "User\\languages\\explanation\\" + settings_list["language"] + ".lng");
-                StreamReader sr = new StreamReader(path);
+                sr = new StreamReader(path);
                 string line = "";
                 explanations.Clear();
                 while ((line = sr.ReadLine()) != null)
@@ -66,6 +67,11 @@ namespace garveRix
             catch (Exception ex)
             {
                 throw new Exception(ex.Message);
+            }
+            finally
+            {
+                // The file is released whether the load ends normally or on a bad line.
+                if (sr != null) sr.Close();
             }
         }
         /// <summary>

@@ -31,7 +31,6 @@ namespace UsbLibrary
             public int copper = 1;
             public bool heatup;
             public bool has_ref;
-            public char last_field = ' ';
         }
 
         private const double Ambient = 25.0;
@@ -228,9 +227,9 @@ namespace UsbLibrary
 
         /// <summary>
         /// "#3sD|#3sJ slot field values": 0-9 control points, A bottom/correction at/correction
-        /// value/correction flag, B colour, C size, D layers+1 (right after C) or the correction
-        /// flag, E thickness, F type, G sensor flag, H size, I name, J preheat bits, K hood,
-        /// L copper count, M heat-up condition. A write with #3sD drops the slot's reference run.
+        /// value/correction flag, B colour, C size, D layers+1, E thickness, F type, G sensor flag,
+        /// H size, I name, J preheat bits, K hood, L copper count, M heat-up condition. A write
+        /// with #3sD drops the slot's reference run.
         /// </summary>
         private string WriteField(char letter, string[] w, string frame)
         {
@@ -256,10 +255,7 @@ namespace UsbLibrary
                         break;
                     case 'B': p.colour = Hex(w[3]); break;
                     case 'C': p.size = Hex(w[3]); break;
-                    case 'D':
-                        if (p.last_field == 'C') p.layers_plus1 = Hex(w[3]);
-                        else p.corr_on = Hex(w[3]) == 1;
-                        break;
+                    case 'D': p.layers_plus1 = Hex(w[3]); break;
                     case 'E': p.thickness = Hex(w[3]); break;
                     case 'F': p.type = Hex(w[3]); break;
                     case 'G': p.sensor_raw = Hex(w[3]); break;
@@ -277,11 +273,7 @@ namespace UsbLibrary
                 }
             }
             catch (Exception) { ok = false; }   // a short or malformed line
-            if (ok)
-            {
-                p.last_field = f;
-                if (letter == 'D') p.has_ref = false;
-            }
+            if (ok && letter == 'D') p.has_ref = false;
             return letter == 'D' ? "@3 D " + (ok ? "+ " : "- ") + n : "@3 J " + (ok ? "+" : "-");
         }
 

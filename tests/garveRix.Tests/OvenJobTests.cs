@@ -215,6 +215,7 @@ namespace garveRix.Tests
                 Assert.Equal("FR4-stdrd", control.processes_get(1).program_name);
                 Assert.Equal(Color.Green, control.profiles[0].value_table.BackColor);
                 Assert.Equal(Color.Red, control.profiles[1].value_table.BackColor);
+                Assert.True(settings.ask_timer);
             }
             finally { Rig.Close(form); }
         }

@@ -391,9 +391,55 @@ namespace garveRix.Tests
             {
                 "#3sJ 3 0 0000 0320 ", "#3sJ 3 1 0001 05DC ", "#3sJ 3 2 001B 05DC ", "#3sJ 3 3 001C 0708 ", "#3sJ 3 4 0026 0708 ",
                 "#3sJ 3 5 0027 07D0 ", "#3sJ 3 6 002C 07D0 ", "#3sJ 3 7 002D 09F6 ", "#3sJ 3 8 0041 09F6 ", "#3sJ 3 9 0042 073A ",
-                "#3sJ 3 A FFF6 00EB FFFB 0001", "#3sJ 3 B 0001", "#3sJ 3 C 0003", "#3sJ 3 D 0003", "#3sJ 3 E 0001", "#3sJ 3 F 0002",
-                "#3sJ 3 D 0001", "#3sJ 3 G 0000", "#3sJ 3 H 0003", "#3sJ 3 I Board", "#3sJ 3 J 6", "#3sJ 3 K 0 ", "#3sJ 3 L 0012", "#3sJ 3 M 1 ",
+                "#3sJ 3 A FFF6 00EB FFFB 0001", "#3sJ 3 D 0001", "#3sJ 3 B 0001", "#3sJ 3 C 0003", "#3sJ 3 D 0003", "#3sJ 3 E 0001",
+                "#3sJ 3 F 0002", "#3sJ 3 G 0000", "#3sJ 3 H 0003", "#3sJ 3 I Board", "#3sJ 3 J 6", "#3sJ 3 K 0 ", "#3sJ 3 L 0012", "#3sJ 3 M 1 ",
             }), control.feladat_lista);
+        }
+
+        [Fact]
+        public void A_synced_program_reads_back_from_the_oven_with_its_layers_and_correction_flag()
+        {
+            Rig.Reset();
+            control.usb = new UsbHidPort();
+            control.usb.CheckDevicePresent();
+            var replies = new BlockingCollection<string>();
+            control.usb.OnDataRecieved += (s, e) => replies.Add(Encoding.ASCII.GetString(e.data, 1, e.data.Length - 1).Split('\r')[0]);
+            MY_Process p = control.processes_get(2).clone();
+            p.pcb_layers = 4;
+            p.is_temp_corr = true;
+            Assert.True(p.sync_dataprepare());
+            control.process_temporary = new MY_Process();
+            foreach (string frame in control.feladat_lista.Concat(new[] { "D", "G" }.Select(f => "#3gF 2 " + f + " " + control.crc_class.get_crc("#3gF 2") + "\r\n")))
+            {
+                SerialHelper.send_usb(control.usb, frame);
+                string reply;
+                Assert.True(replies.TryTake(out reply, 5000), frame);
+                if (reply.StartsWith("@3 F")) control.aftersave_get(reply);
+            }
+            Assert.Equal(new object[] { 4, true }, new object[] { control.process_temporary.pcb_layers, control.process_temporary.is_temp_corr });
+        }
+
+        [Fact]
+        public void A_frame_the_device_cannot_take_fails_the_send()
+        {
+            Rig.Reset();
+            Rig.Recorder();
+            Assert.Throws<OverflowException>(() => SerialHelper.send_usb(control.usb, "#3sJ 1 I L\u0151t\r\n"));
+            control.usb.SpecifiedDevice = null;
+            Assert.Throws<NullReferenceException>(() => SerialHelper.send_usb(control.usb, Rig.Crc("#3gS") + "\r\n"));
+        }
+
+        [Fact]
+        public void Polling_stays_off_while_the_oven_profiles_are_read()
+        {
+            Rig.Reset();
+            var frames = Rig.Recorder();
+            control.serial_access = true;
+            using (new Form_Compare())
+            {
+                Assert.Equal(new[] { "#3gK 0 0 " + control.crc_class.get_crc("#3gK 0") }, frames.ToArray());
+                Assert.False(settings.ask_timer);
+            }
         }
 
         [Fact]
