@@ -56,9 +56,15 @@ namespace garveRix
                     while ((line = sr.ReadLine()) != null)
                     {
                         // Each line must hold at least four comma-separated integers: time in
-                        // seconds, then PCB, top and bottom temperature. A short or non-numeric
-                        // line throws out of this handler.
+                        // seconds, then PCB, top and bottom temperature. A blank, short or
+                        // non-numeric line is skipped.
                         string[] tomb = line.Split(',');
+                        int number;
+                        if (tomb.Length < 4 || !int.TryParse(tomb[0], out number) || !int.TryParse(tomb[1], out number)
+                            || !int.TryParse(tomb[2], out number) || !int.TryParse(tomb[3], out number))
+                        {
+                            continue;
+                        }
                         Point PCB_line_point = new Point(int.Parse(tomb[0]), int.Parse(tomb[1]));
                         Point top_line_point = new Point(int.Parse(tomb[0]), int.Parse(tomb[2]));
                         Point bot_line_point = new Point(int.Parse(tomb[0]), int.Parse(tomb[3]));
@@ -120,6 +126,11 @@ namespace garveRix
                         }
                     }
                     sr.Close();
+                    // A file without a single readable line is taken as an empty one.
+                    if (control_lines.top_line.Count == 0)
+                    {
+                        return;
+                    }
                     int px_x;
                     int px_y;
                     // The pixel lists are rebuilt from the real-value lists, so they always match

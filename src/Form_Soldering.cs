@@ -816,8 +816,9 @@ namespace garveRix
 
         /// <summary>
         /// Finds the temperature at both cursors on the line chosen by control_lines.measure (1
-        /// PCB, 2 top, 3 bottom). If no point matches, _ys keeps the temperature converted from the
-        /// cursor's pixel position. The loops stop one before the end because they read point s+1.
+        /// PCB, 2 top, 3 bottom). Between two points the earlier point's temperature counts. If no
+        /// point matches, _ys keeps the temperature converted from the cursor's pixel position. The
+        /// loops stop one before the end because they read point s+1.
         /// </summary>
         void measured()
         {
@@ -838,7 +839,7 @@ namespace garveRix
                             {
                                 _ys = control_lines.PCB_line[s].Y;
                             }
-                            else if (control_lines.PCB_line[s].X >= _xs && control_lines.PCB_line[s + 1].X <= _xs)
+                            else if (control_lines.PCB_line[s].X <= _xs && control_lines.PCB_line[s + 1].X >= _xs)
                             {
                                 _ys = control_lines.PCB_line[s].Y;
                             }
@@ -855,7 +856,7 @@ namespace garveRix
                             {
                                 _ys = control_lines.top_line[s].Y;
                             }
-                            else if (control_lines.top_line[s].X >= _xs && control_lines.top_line[s + 1].X <= _xs)
+                            else if (control_lines.top_line[s].X <= _xs && control_lines.top_line[s + 1].X >= _xs)
                             {
                                 _ys = control_lines.top_line[s].Y;
                             }
@@ -871,7 +872,7 @@ namespace garveRix
                             {
                                 _ys = control_lines.bot_line[s].Y;
                             }
-                            else if (control_lines.bot_line[s].X >= _xs && control_lines.bot_line[s + 1].X <= _xs)
+                            else if (control_lines.bot_line[s].X <= _xs && control_lines.bot_line[s + 1].X >= _xs)
                             {
                                 _ys = control_lines.bot_line[s].Y;
                             }
@@ -892,7 +893,7 @@ namespace garveRix
                         {
                             _ys = control_lines.PCB_line[s].Y;
                         }
-                        else if (control_lines.PCB_line[s].X >= _xs && control_lines.PCB_line[s + 1].X <= _xs)
+                        else if (control_lines.PCB_line[s].X <= _xs && control_lines.PCB_line[s + 1].X >= _xs)
                         {
                             _ys = control_lines.PCB_line[s].Y;
                         }
@@ -906,7 +907,7 @@ namespace garveRix
                         {
                             _ys = control_lines.top_line[s].Y;
                         }
-                        else if (control_lines.top_line[s].X >= _xs && control_lines.top_line[s + 1].X <= _xs)
+                        else if (control_lines.top_line[s].X <= _xs && control_lines.top_line[s + 1].X >= _xs)
                         {
                             _ys = control_lines.top_line[s].Y;
                         }
@@ -919,7 +920,7 @@ namespace garveRix
                         {
                             _ys = control_lines.bot_line[s].Y;
                         }
-                        else if (control_lines.bot_line[s].X >= _xs && control_lines.bot_line[s + 1].X <= _xs)
+                        else if (control_lines.bot_line[s].X <= _xs && control_lines.bot_line[s + 1].X >= _xs)
                         {
                             _ys = control_lines.bot_line[s].Y;
                         }
@@ -951,7 +952,7 @@ namespace garveRix
                                 {
                                     _ys = control_lines.PCB_line[s].Y;
                                 }
-                                else if (control_lines.PCB_line[s].X >= _xs && control_lines.PCB_line[s + 1].X <= _xs)
+                                else if (control_lines.PCB_line[s].X <= _xs && control_lines.PCB_line[s + 1].X >= _xs)
                                 {
                                     _ys = control_lines.PCB_line[s].Y;
                                 }
@@ -968,7 +969,7 @@ namespace garveRix
                                 {
                                     _ys = control_lines.top_line[s].Y;
                                 }
-                                else if (control_lines.top_line[s].X >= _xs && control_lines.top_line[s + 1].X <= _xs)
+                                else if (control_lines.top_line[s].X <= _xs && control_lines.top_line[s + 1].X >= _xs)
                                 {
                                     _ys = control_lines.top_line[s].Y;
                                 }
@@ -984,7 +985,7 @@ namespace garveRix
                                 {
                                     _ys = control_lines.bot_line[s].Y;
                                 }
-                                else if (control_lines.bot_line[s].X >= _xs && control_lines.bot_line[s + 1].X <= _xs)
+                                else if (control_lines.bot_line[s].X <= _xs && control_lines.bot_line[s + 1].X >= _xs)
                                 {
                                     _ys = control_lines.bot_line[s].Y;
                                 }
@@ -1006,7 +1007,7 @@ namespace garveRix
                             {
                                 _ys = control_lines.PCB_line[s].Y;
                             }
-                            else if (control_lines.PCB_line[s].X >= _xs && control_lines.PCB_line[s + 1].X <= _xs)
+                            else if (control_lines.PCB_line[s].X <= _xs && control_lines.PCB_line[s + 1].X >= _xs)
                             {
                                 _ys = control_lines.PCB_line[s].Y;
                             }
@@ -1020,7 +1021,7 @@ namespace garveRix
                             {
                                 _ys = control_lines.top_line[s].Y;
                             }
-                            else if (control_lines.top_line[s].X >= _xs && control_lines.top_line[s + 1].X <= _xs)
+                            else if (control_lines.top_line[s].X <= _xs && control_lines.top_line[s + 1].X >= _xs)
                             {
                                 _ys = control_lines.top_line[s].Y;
                             }
@@ -1033,7 +1034,7 @@ namespace garveRix
                             {
                                 _ys = control_lines.bot_line[s].Y;
                             }
-                            else if (control_lines.bot_line[s].X >= _xs && control_lines.bot_line[s + 1].X <= _xs)
+                            else if (control_lines.bot_line[s].X <= _xs && control_lines.bot_line[s + 1].X >= _xs)
                             {
                                 _ys = control_lines.bot_line[s].Y;
                             }

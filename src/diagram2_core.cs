@@ -127,13 +127,12 @@ namespace garveRix
 
         public bool HitTest_NoModify(int x)
         {
-             // The window here is px_measure.X-2 < x < px_measure.X, so only the single pixel at
-             // X-1 hits.
-             if (x > control_lines.px_measure1.X-2 && x < control_lines.px_measure1.X-2 + 2)
+             // The window here is px_measure.X-2 < x < px_measure.X+2, as in HitTest.
+             if (x > control_lines.px_measure1.X-2 && x < control_lines.px_measure1.X + 2)
              {
                 return true;
             }
-             else if (x > control_lines.px_measure2.X-2 && x < control_lines.px_measure2.X-2 + 2)
+             else if (x > control_lines.px_measure2.X-2 && x < control_lines.px_measure2.X + 2)
              {
                  return true;
              }

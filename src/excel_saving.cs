@@ -33,6 +33,9 @@ namespace garveRix
             xlWorkBook.Worksheets.Add(worksheet, Type.Missing, Type.Missing, Type.Missing);
             worksheet.Activate();
             xlWorkBook.SaveAs(file, Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, false, false, Excel.XlSaveAsAccessMode.xlShared, Excel.XlSaveConflictResolution.xlUserResolution, true, Type.Missing, Type.Missing, Type.Missing);
+            // The saved workbook is closed and Excel ends, so no hidden Excel process stays.
+            xlWorkBook.Close(false, Type.Missing, Type.Missing);
+            app.Quit();
         }
     }
 }

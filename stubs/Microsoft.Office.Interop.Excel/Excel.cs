@@ -14,6 +14,13 @@ namespace Microsoft.Office.Interop.Excel
     public class Application
     {
         public Workbooks Workbooks = new Workbooks();
+
+        /// <summary>
+        /// No Excel process runs behind the stand-in, so there is nothing to end.
+        /// </summary>
+        public void Quit()
+        {
+        }
     }
 
     public class Workbooks
@@ -44,6 +51,14 @@ namespace Microsoft.Office.Interop.Excel
                 }
                 book.SaveAs(Filename.ToString());
             }
+        }
+
+        /// <summary>
+        /// A closed workbook keeps no sheets.
+        /// </summary>
+        public void Close(object SaveChanges, object Filename, object RouteWorkbook)
+        {
+            Worksheets = new Sheets();
         }
     }
 

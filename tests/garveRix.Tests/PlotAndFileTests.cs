@@ -211,6 +211,15 @@ namespace garveRix.Tests
             Assert.InRange(s, 89, 90);
             Assert.Equal($"{s / 60:00}:{s % 60:00}", Text("mes_time1"));
             Assert.Equal((100 + s) + "°C", Text("mes_temp1"));
+
+            // Between two samples the earlier one counts.
+            control_lines.PCB_line.Clear();
+            control_lines.top_line.Clear();
+            control_lines.bot_line.Clear();
+            Fill(Enumerable.Range(0, 30).Select(i => new[] { 10 * i, 100 + 10 * i, 50, 40 }));
+            Dg2.translate_ctrlpt_real_to_px(95, 0, out px, out py);
+            Drag(control_lines.control_line1, px);
+            Assert.Equal("190°C", Text("mes_temp1"));
         }
 
         [Fact]
@@ -373,10 +382,10 @@ namespace garveRix.Tests
         // ---- Rules the jobs rest on ----
 
         [Fact]
-        public void Opening_sdg_fills_skipped_seconds_and_continues_after_a_zero_stamp()
+        public void Opening_sdg_skips_unreadable_lines_fills_skipped_seconds_and_continues_after_a_zero_stamp()
         {
             string file = Path.Combine(dir, "gaps.sdg");
-            File.WriteAllLines(file, new[] { "0,20,21,22", "1,25,26,27", "4,40,41,42", "0,50,51,52" });
+            File.WriteAllLines(file, new[] { "0,20,21,22", "", "1,25,26,27", "sec,PCB,TOP,BOT", "4,40,41,42", "0,50,51,52", "7,1" });
             Assert.Equal(0, Modal(() => Click("open_button_Click"), Field<OpenFileDialog>("openFileDialog1"), file));
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, control_lines.PCB_line.Select(p => p.X));
             Assert.Equal(new[] { 20, 25, 40, 40, 40, 50 }, control_lines.PCB_line.Select(p => p.Y));
