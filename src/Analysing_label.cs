@@ -60,14 +60,14 @@ namespace garveRix
             if (!(form is Form_Search))
             {
                 // Slot 2 holds an already created search form, if there is one.
-                if (e.Button == MouseButtons.Left && control.is_window_open[2] != null)
+                if (e.Button == MouseButtons.Left && control.is_window_open[(int)S.WINDOW.SEARCH] != null)
                 {
-                    control.is_window_open[2].Visible = true;
-                    control.is_window_open[2].WindowState = form.WindowState;
-                    control.is_window_open[2].Size = form.Size;
-                    control.is_window_open[2].Location = form.Location;
+                    control.is_window_open[(int)S.WINDOW.SEARCH].Visible = true;
+                    control.is_window_open[(int)S.WINDOW.SEARCH].WindowState = form.WindowState;
+                    control.is_window_open[(int)S.WINDOW.SEARCH].Size = form.Size;
+                    control.is_window_open[(int)S.WINDOW.SEARCH].Location = form.Location;
                     form.Hide();
-                    control.is_window_open[2].Show();
+                    control.is_window_open[(int)S.WINDOW.SEARCH].Show();
                 }
                 else if (e.Button == MouseButtons.Left)
                 {

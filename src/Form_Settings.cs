@@ -52,7 +52,7 @@ namespace garveRix
             // tableLayoutPanel1 and tableLayoutPanel7, which InitializeComponent creates.
             set_view();
             
-            control.is_window_open[3] = this;
+            control.is_window_open[(int)S.WINDOW.SETTINGS] = this;
             Font Head_font = new Font("Ebrima", 32);
             Font Head_font1 = new Font("Ebrima", 16);
             Font Table_font = new Font("Ebrima", 12, FontStyle.Bold);
@@ -164,13 +164,13 @@ namespace garveRix
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                
-                if (control.is_window_open[5] != null)
+                if (control.is_window_open[(int)S.WINDOW.COLORPROFILE] != null)
                 {
-                    control.is_window_open[5].Visible = true;
-                    control.is_window_open[5].Size = new Size(this.Width, this.Height);
-                    control.is_window_open[5].Location = this.Location;
+                    control.is_window_open[(int)S.WINDOW.COLORPROFILE].Visible = true;
+                    control.is_window_open[(int)S.WINDOW.COLORPROFILE].Size = new Size(this.Width, this.Height);
+                    control.is_window_open[(int)S.WINDOW.COLORPROFILE].Location = this.Location;
                     this.Hide();
-                    control.is_window_open[5].Show();
+                    control.is_window_open[(int)S.WINDOW.COLORPROFILE].Show();
                 }
                 else
                 {
@@ -220,13 +220,13 @@ namespace garveRix
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 
-                if (control.is_window_open[4] != null)
+                if (control.is_window_open[(int)S.WINDOW.LANGUAGES] != null)
                 {
-                    control.is_window_open[4].Visible = true;
-                    control.is_window_open[4].Size = new Size(this.Width, this.Height);
-                    control.is_window_open[4].Location = this.Location;
+                    control.is_window_open[(int)S.WINDOW.LANGUAGES].Visible = true;
+                    control.is_window_open[(int)S.WINDOW.LANGUAGES].Size = new Size(this.Width, this.Height);
+                    control.is_window_open[(int)S.WINDOW.LANGUAGES].Location = this.Location;
                     this.Hide();
-                    control.is_window_open[4].Show();
+                    control.is_window_open[(int)S.WINDOW.LANGUAGES].Show();
                 }
                 else
                 {

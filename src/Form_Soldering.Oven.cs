@@ -69,7 +69,7 @@ namespace garveRix
             set_view();
             // The plot takes its size before the buffer and the cursors are set up.
             PerformLayout();
-            control.is_window_open[0] = this;
+            control.is_window_open[(int)S.WINDOW.SOLDERING] = this;
             memGraphics2.CreateDoubleBuffer(pb2.CreateGraphics(), pb2.Width, pb2.Height);
             dg2 = new diagram2(pb2, memGraphics2.g, 360);
             count_control_lines();

@@ -43,14 +43,14 @@ namespace garveRix
         {
             // Unlike the header labels, there is no check for already being on the info page or
             // for the left button.
-            if (control.is_window_open[6] != null)
+            if (control.is_window_open[(int)S.WINDOW.INFO] != null)
             {
-                control.is_window_open[6].Visible = true;
-                control.is_window_open[6].WindowState = form.WindowState;
-                control.is_window_open[6].Size = form.Size;
-                control.is_window_open[6].Location = form.Location;
+                control.is_window_open[(int)S.WINDOW.INFO].Visible = true;
+                control.is_window_open[(int)S.WINDOW.INFO].WindowState = form.WindowState;
+                control.is_window_open[(int)S.WINDOW.INFO].Size = form.Size;
+                control.is_window_open[(int)S.WINDOW.INFO].Location = form.Location;
                 form.Hide();
-                control.is_window_open[6].Show();
+                control.is_window_open[(int)S.WINDOW.INFO].Show();
             }
             else
             {

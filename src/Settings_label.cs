@@ -60,14 +60,14 @@ namespace garveRix
             // language pages, which may go back only through their own controls.
             if (!(form is Form_Settings) && !(form is Form_Settings_Colorprofile) && !(form is Form_Settings_Languages))
             {
-                if (e.Button == MouseButtons.Left&& control.is_window_open[3] != null)
+                if (e.Button == MouseButtons.Left&& control.is_window_open[(int)S.WINDOW.SETTINGS] != null)
                 {
-                    control.is_window_open[3].Visible = true;
-                    control.is_window_open[3].WindowState = form.WindowState;
-                    control.is_window_open[3].Size = form.Size;
-                    control.is_window_open[3].Location = form.Location;
+                    control.is_window_open[(int)S.WINDOW.SETTINGS].Visible = true;
+                    control.is_window_open[(int)S.WINDOW.SETTINGS].WindowState = form.WindowState;
+                    control.is_window_open[(int)S.WINDOW.SETTINGS].Size = form.Size;
+                    control.is_window_open[(int)S.WINDOW.SETTINGS].Location = form.Location;
                     form.Hide();
-                    control.is_window_open[3].Show();
+                    control.is_window_open[(int)S.WINDOW.SETTINGS].Show();
                 }
                 else if (e.Button == MouseButtons.Left)
                 {

@@ -35,16 +35,16 @@ namespace garveRix
         /// </summary>
         public void Settings_menu_Colorprofile_label_Click(System.Object sender, System.EventArgs e)
         {
-            if (control.is_window_open[5] != null)
+            if (control.is_window_open[(int)S.WINDOW.COLORPROFILE] != null)
             {
                 // The screen is shown and given this form's bounds before this form is hidden, so
                 // there is never a moment with no window visible.
-                control.is_window_open[5].Visible = true;
-                control.is_window_open[5].WindowState = form.WindowState;
-                control.is_window_open[5].Size = form.Size;
-                control.is_window_open[5].Location = form.Location;
+                control.is_window_open[(int)S.WINDOW.COLORPROFILE].Visible = true;
+                control.is_window_open[(int)S.WINDOW.COLORPROFILE].WindowState = form.WindowState;
+                control.is_window_open[(int)S.WINDOW.COLORPROFILE].Size = form.Size;
+                control.is_window_open[(int)S.WINDOW.COLORPROFILE].Location = form.Location;
                 form.Hide();
-                control.is_window_open[5].Show();
+                control.is_window_open[(int)S.WINDOW.COLORPROFILE].Show();
             }
             else
             {

@@ -35,14 +35,14 @@ namespace garveRix
         /// </summary>
         public void Settings_menu_Languages_label_Click(System.Object sender, System.EventArgs e)
         {
-            if (control.is_window_open[4] != null)
+            if (control.is_window_open[(int)S.WINDOW.LANGUAGES] != null)
             {
-                control.is_window_open[4].Visible = true;
-                control.is_window_open[4].WindowState = form.WindowState;
-                control.is_window_open[4].Size = form.Size;
-                control.is_window_open[4].Location = form.Location;
+                control.is_window_open[(int)S.WINDOW.LANGUAGES].Visible = true;
+                control.is_window_open[(int)S.WINDOW.LANGUAGES].WindowState = form.WindowState;
+                control.is_window_open[(int)S.WINDOW.LANGUAGES].Size = form.Size;
+                control.is_window_open[(int)S.WINDOW.LANGUAGES].Location = form.Location;
                 form.Hide();
-                control.is_window_open[4].Show();
+                control.is_window_open[(int)S.WINDOW.LANGUAGES].Show();
             }
             else
             {

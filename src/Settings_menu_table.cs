@@ -118,16 +118,16 @@ namespace garveRix
         /// </summary>
         public void Colorprofile_table_Click(System.Object sender, System.EventArgs e)
         {
-            if (control.is_window_open[5] != null)
+            if (control.is_window_open[(int)S.WINDOW.COLORPROFILE] != null)
             {
-                control.is_window_open[5].Visible = true;
+                control.is_window_open[(int)S.WINDOW.COLORPROFILE].Visible = true;
                 // WindowState is set before Size and Location. If the window is maximized, Size
                 // and Location are applied to its restored bounds.
-                control.is_window_open[5].WindowState = form.WindowState;
-                control.is_window_open[5].Size = form.Size;
-                control.is_window_open[5].Location = form.Location;
+                control.is_window_open[(int)S.WINDOW.COLORPROFILE].WindowState = form.WindowState;
+                control.is_window_open[(int)S.WINDOW.COLORPROFILE].Size = form.Size;
+                control.is_window_open[(int)S.WINDOW.COLORPROFILE].Location = form.Location;
                 form.Hide();
-                control.is_window_open[5].Show();
+                control.is_window_open[(int)S.WINDOW.COLORPROFILE].Show();
             }
             else
             {
@@ -196,14 +196,14 @@ namespace garveRix
         /// </summary>
         public void Languages_table_Click(System.Object sender, System.EventArgs e)
         {
-            if (control.is_window_open[4] != null)
+            if (control.is_window_open[(int)S.WINDOW.LANGUAGES] != null)
             {
-                control.is_window_open[4].Visible = true;
-                control.is_window_open[4].WindowState = form.WindowState;
-                control.is_window_open[4].Size = form.Size;
-                control.is_window_open[4].Location = form.Location;
+                control.is_window_open[(int)S.WINDOW.LANGUAGES].Visible = true;
+                control.is_window_open[(int)S.WINDOW.LANGUAGES].WindowState = form.WindowState;
+                control.is_window_open[(int)S.WINDOW.LANGUAGES].Size = form.Size;
+                control.is_window_open[(int)S.WINDOW.LANGUAGES].Location = form.Location;
                 form.Hide();
-                control.is_window_open[4].Show();
+                control.is_window_open[(int)S.WINDOW.LANGUAGES].Show();
             }
             else
             {

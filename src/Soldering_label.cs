@@ -66,14 +66,14 @@ namespace garveRix
         {
             if (!(form is Form_Soldering))
             {
-                if (e.Button == MouseButtons.Left && control.is_window_open[0] != null) //opens already opened form based on control bool[]
+                if (e.Button == MouseButtons.Left && control.is_window_open[(int)S.WINDOW.SOLDERING] != null) //opens already opened form based on control bool[]
                 {
-                    control.is_window_open[0].Visible = true;
-                    control.is_window_open[0].WindowState = form.WindowState;
-                    control.is_window_open[0].Size = form.Size;
-                    control.is_window_open[0].Location = form.Location;
+                    control.is_window_open[(int)S.WINDOW.SOLDERING].Visible = true;
+                    control.is_window_open[(int)S.WINDOW.SOLDERING].WindowState = form.WindowState;
+                    control.is_window_open[(int)S.WINDOW.SOLDERING].Size = form.Size;
+                    control.is_window_open[(int)S.WINDOW.SOLDERING].Location = form.Location;
                     form.Hide();
-                    control.is_window_open[0].Show();
+                    control.is_window_open[(int)S.WINDOW.SOLDERING].Show();
                 }
                 else if (e.Button == MouseButtons.Left) //opens new form
                 {

@@ -26,7 +26,7 @@ namespace garveRix.Tests
         static bool loaded;
         readonly Form_Soldering form;
         readonly UsbHidPort oldUsb = control.usb;
-        readonly Form oldWindow = control.is_window_open[0];
+        readonly Form oldWindow = control.is_window_open[(int)S.WINDOW.SOLDERING];
         readonly string dir = Path.Combine(Path.GetTempPath(), "plotfile_" + Guid.NewGuid().ToString("N"));
 
         public PlotAndFileTests()
@@ -69,7 +69,7 @@ namespace garveRix.Tests
         {
             form.Dispose();
             control.usb = oldUsb;
-            control.is_window_open[0] = oldWindow;
+            control.is_window_open[(int)S.WINDOW.SOLDERING] = oldWindow;
             Directory.Delete(dir, true);
         }
 
