@@ -18,9 +18,9 @@ namespace garveRix
             this.AutoSize = true;
             this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
             this.ForeColor = Color.White;
-            this.Location = new Point(4, 0x88);
+            this.Location = new Point(4, 136);
             this.Name = "Bottom_heat_name_label";
-            this.Size = new Size(0x4b, 13);
+            this.Size = new Size(75, 13);
             // TabIndex values 1 to 8 follow the top-to-bottom order. Inserting a label means
             // renumbering the ones after it to keep keyboard order.
             this.TabIndex = 6;

@@ -20,9 +20,9 @@ namespace garveRix
             this.AutoSize = true;
             this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
             this.ForeColor = Color.White;
-            this.Location = new Point(4, 0x75);
+            this.Location = new Point(4, 117);
             this.Name = "DoorOpen_temp_name_label";
-            this.Size = new Size(0x63, 13);
+            this.Size = new Size(99, 13);
             this.TabIndex = 5;
             this.Text = settings.lang["Editing_DoorOpen_temp_text"];
         }

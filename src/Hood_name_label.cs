@@ -18,11 +18,11 @@ namespace garveRix
             this.AutoSize = true;
             this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
             this.ForeColor = Color.White;
-            this.Location = new Point(4, 0x62);
+            this.Location = new Point(4, 98);
             this.Name = "Hood_name_label";
             // 0x25 is 37 px wide. Because AutoSize is true, the size is recalculated from the
             // translated caption and this value is only a starting size.
-            this.Size = new Size(0x25, 13);
+            this.Size = new Size(37, 13);
             this.TabIndex = 4;
             this.Text = settings.lang["Editing_Hood_checkbox"];
         }

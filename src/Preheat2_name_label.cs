@@ -22,9 +22,9 @@ namespace garveRix
             this.ForeColor = Color.White;
             // 0x29 is 41 px. The Y positions 41, 60, 79, 98, 117, 136, 155 and 176 stack the eight
             // labels about 19 px apart.
-            this.Location = new Point(4, 0x29);
+            this.Location = new Point(4, 41);
             this.Name = "Preheat2_name_label";
-            this.Size = new Size(0x3a, 13);
+            this.Size = new Size(58, 13);
             this.TabIndex = 1;
             this.Text = settings.lang["Editing_Preheat2_text"];
         }

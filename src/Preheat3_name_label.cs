@@ -22,7 +22,7 @@ namespace garveRix
             this.ForeColor = Color.White;
             this.Location = new Point(4, 60);
             this.Name = "Preheat3_name_label";
-            this.Size = new Size(0x3a, 13);
+            this.Size = new Size(58, 13);
             this.TabIndex = 2;
             this.Text = settings.lang["Editing_Preheat3_text"];
         }

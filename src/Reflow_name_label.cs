@@ -20,9 +20,9 @@ namespace garveRix
             this.ForeColor = Color.White;
             // 0x4f is 79 px. Changing one Y value means shifting the labels below it too, or the
             // column spacing breaks.
-            this.Location = new Point(4, 0x4f);
+            this.Location = new Point(4, 79);
             this.Name = "Reflow_name_label";
-            this.Size = new Size(0x2e, 13);
+            this.Size = new Size(46, 13);
             this.TabIndex = 3;
             this.Text = settings.lang["Editing_Solder_text"];
         }

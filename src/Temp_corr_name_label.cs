@@ -20,9 +20,9 @@ namespace garveRix
             this.ForeColor = Color.White;
             // 0x9b is 155 px, which is 19 px below the bottom-heat label at 136. Keep this step
             // when adding or removing rows.
-            this.Location = new Point(4, 0x9b);
+            this.Location = new Point(4, 155);
             this.Name = "Temp_corr_name_label";
-            this.Size = new Size(0x48, 13);
+            this.Size = new Size(72, 13);
             this.TabIndex = 7;
             this.Text = settings.lang["FormSoldering_Temp_corr_label"];
         }

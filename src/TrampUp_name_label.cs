@@ -18,9 +18,9 @@ namespace garveRix
             this.AutoSize = true;
             this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
             this.ForeColor = Color.White;
-            this.Location = new Point(4, 0xb0);
+            this.Location = new Point(4, 176);
             this.Name = "TrampUp_name_label";
-            this.Size = new Size(0x65, 13);
+            this.Size = new Size(101, 13);
             this.TabIndex = 8;
             // The class name and the language key ("HeatUp_condition") differ. The key alone
             // decides the caption shown.
