@@ -22,7 +22,7 @@ namespace garveRix
             this.TabIndex = 1;
             this.Text = "Editing";
             this.Font = S.font_small;
-            this.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right));
+            this.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 
             this.MouseDown += new MouseEventHandler(click_Importing_label);
             this.MouseEnter += new EventHandler(draw_Importing_label_ON);

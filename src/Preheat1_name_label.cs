@@ -14,7 +14,7 @@ namespace garveRix
         {
             this.Anchor = AnchorStyles.Left;
             this.AutoSize = true;
-            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 238);
             this.ForeColor = System.Drawing.Color.White;
             this.Location = new System.Drawing.Point(4, 22);
             this.Name = "Preheat1_name_label";

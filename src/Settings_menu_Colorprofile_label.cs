@@ -18,7 +18,7 @@ namespace garveRix
         {
             this.form = form;
             this.AutoSize = true;
-            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 238);
             this.Location = new System.Drawing.Point(4, 1);
             this.Name = "Settings_menu_Colorprofile_label";
             this.Padding = new System.Windows.Forms.Padding(0, 3, 0, 0);

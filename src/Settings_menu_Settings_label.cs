@@ -18,7 +18,7 @@ namespace garveRix
             this.form = form;
 
             this.AutoSize = true;
-            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 238);
             this.ForeColor = System.Drawing.Color.White;
             this.Location = new System.Drawing.Point(4, 1);
             this.Name = "Settings_menu_Settings_label";
