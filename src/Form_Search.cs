@@ -14,19 +14,19 @@ namespace garveRix
         /// </summary>
         public void fill_PCB_process_list()
         {
-            for (int a = 0; a < 2; a++)
+            for (int hood_pass = 0; hood_pass < 2; hood_pass++)
             {
-                for (int b = 0; b < 3; b++)
+                for (int type = 0; type < 3; type++)
                 {
-                    for (int e = 0; e < 8; e++)
+                    for (int colour = 0; colour < 8; colour++)
                     {
-                        for (int g = 0; g < 5; g++)
+                        for (int size = 0; size < 5; size++)
                         {
-                            for (int i = 0; i < 17; i++)
+                            for (int layers = 0; layers < 17; layers++)
                             {
-                                for (int l = 0; l < 6; l++)
+                                for (int thickness = 0; thickness < 6; thickness++)
                                 {
-                                    for (int m = 0; m < 5; m++)
+                                    for (int copper_count = 0; copper_count < 5; copper_count++)
                                     {
                                         PCB_process p = new PCB_process();
                                         // Upper bounds are exclusive here too: temperatures fall
@@ -45,9 +45,9 @@ namespace garveRix
                                         p.solder_temp = rnd.Next(230, 260);
                                         p.door_open_time = 1;
 
-                                        // The outer loop index a selects the hood setting. It is
+                                        // The outer loop index hood_pass selects the hood setting. It is
                                         // false on the first pass and true on the second.
-                                        if (a == 0)
+                                        if (hood_pass == 0)
                                         {
                                             p.is_hood = false;
                                         }
@@ -60,11 +60,11 @@ namespace garveRix
                                         // Random.Next excludes its upper bound, so each draw is 1
                                         // to 10. A draw above 5 (6 to 10) switches the zone on,
                                         // giving each zone an even chance.
-                                        int x1 = rnd.Next(1, 11);
-                                        int x2 = rnd.Next(1, 11);
-                                        int x3 = rnd.Next(1, 11);
+                                        int p1_draw = rnd.Next(1, 11);
+                                        int p2_draw = rnd.Next(1, 11);
+                                        int p3_draw = rnd.Next(1, 11);
 
-                                        if (x1 > 5)
+                                        if (p1_draw > 5)
                                         {
                                             p.is_p1 = true;
                                         }
@@ -74,7 +74,7 @@ namespace garveRix
                                             p.is_p1 = false;
                                         }
 
-                                        if (x2 > 5)
+                                        if (p2_draw > 5)
                                         {
                                             p.is_p2 = true;
                                         }
@@ -84,7 +84,7 @@ namespace garveRix
                                             p.is_p2 = false;
                                         }
 
-                                        if (x3 > 5)
+                                        if (p3_draw > 5)
                                         {
                                             p.is_p3 = true;
                                         }
@@ -97,12 +97,12 @@ namespace garveRix
                                         // Each loop index is stored directly as the attribute's
                                         // code, so every code starts at 0. For example, layers
                                         // runs from 0 to 16.
-                                        p.thickness = l;
-                                        p.copper_count = m;
-                                        p.layers = i;
-                                        p.type = b;
-                                        p.colour = e;
-                                        p.size = g;
+                                        p.thickness = thickness;
+                                        p.copper_count = copper_count;
+                                        p.layers = layers;
+                                        p.type = type;
+                                        p.colour = colour;
+                                        p.size = size;
                                         //name
                                         p.name = RandomString(9);
 
