@@ -107,7 +107,7 @@ namespace garveRix
             Full_header_table = new Full_header_table(Logo_table, Head_table);
 
             tableLayoutPanel1.Controls.Add(Full_header_table, 0, 0);
-            Move_and_Resize Move_1 = new Move_and_Resize(this);
+            Move_and_Resize move_and_resize = new Move_and_Resize(this);
         }
     }
 }

@@ -260,7 +260,7 @@ namespace garveRix
             tableLayoutPanel3.Controls.Add(Bottom_heat_name_label, 0, 0);
             tableLayoutPanel3.Controls.Add(Temp_corr_name_label, 0, 1);
             tableLayoutPanel3.Controls.Add(TrampUp_name_label, 0, 2);
-            Move_and_Resize Move_1 = new Move_and_Resize(this);
+            Move_and_Resize move_and_resize = new Move_and_Resize(this);
         }
     }
 }

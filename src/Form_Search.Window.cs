@@ -216,7 +216,7 @@ namespace garveRix
 
             tableLayoutPanel1.Controls.Add(Full_header_table);
 
-            Move_and_Resize Move_1 = new Move_and_Resize(this);
+            Move_and_Resize move_and_resize = new Move_and_Resize(this);
         }
     }
 }

@@ -137,11 +137,11 @@ namespace garveRix
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 this.Hide();
-                Form_Settings_Colorprofile Form1 = new Form_Settings_Colorprofile();
-                Form1.Closed += (s, args) => this.Close();
+                Form_Settings_Colorprofile nextForm = new Form_Settings_Colorprofile();
+                nextForm.Closed += (s, args) => this.Close();
 
-                Form1.StartPosition = FormStartPosition.Manual;
-                Form1.Location = this.Location;
+                nextForm.StartPosition = FormStartPosition.Manual;
+                nextForm.Location = this.Location;
                 if (this.WindowState != FormWindowState.Maximized)
                 {
                     // The size is only stored while the window is not maximized. Otherwise the
@@ -150,7 +150,7 @@ namespace garveRix
                     settings.height = this.Height;
                     settings.Location = this.Location;
                 }
-                Form1.ShowDialog();
+                nextForm.ShowDialog();
             }
         }
 
@@ -174,10 +174,10 @@ namespace garveRix
                 }
                 else
                 {
-                    Form_Settings_Colorprofile Form1 = new Form_Settings_Colorprofile();
+                    Form_Settings_Colorprofile nextForm = new Form_Settings_Colorprofile();
 
-                    Form1.StartPosition = FormStartPosition.Manual;
-                    Form1.Location = this.Location;
+                    nextForm.StartPosition = FormStartPosition.Manual;
+                    nextForm.Location = this.Location;
                     if (this.WindowState != FormWindowState.Maximized)
                     {
                         settings.width = this.Width;
@@ -185,7 +185,7 @@ namespace garveRix
                         settings.Location = this.Location;
                     }
                     this.Hide();
-                    Form1.ShowDialog();
+                    nextForm.ShowDialog();
                 }
             }
         }
@@ -196,19 +196,19 @@ namespace garveRix
             {
                 this.Hide();
           
-                Form_Settings_Languages Form1 = new Form_Settings_Languages();
-                Form1.Closed += (s, args) => this.Close();
+                Form_Settings_Languages nextForm = new Form_Settings_Languages();
+                nextForm.Closed += (s, args) => this.Close();
 
                
-                Form1.StartPosition = FormStartPosition.Manual;
-                Form1.Location = this.Location;
+                nextForm.StartPosition = FormStartPosition.Manual;
+                nextForm.Location = this.Location;
                 if (this.WindowState != FormWindowState.Maximized)
                 {
                     settings.width = this.Width;
                     settings.height = this.Height;
                     settings.Location = this.Location;
                 }
-                Form1.ShowDialog();
+                nextForm.ShowDialog();
             }
         }
         /// <summary>
@@ -230,11 +230,11 @@ namespace garveRix
                 }
                 else
                 {
-                    Form_Settings_Languages Form1 = new Form_Settings_Languages();
+                    Form_Settings_Languages nextForm = new Form_Settings_Languages();
 
-                    Form1.StartPosition = FormStartPosition.Manual;
-                    Form1.Location = this.Location;
-                    Form1.Location = this.Location;
+                    nextForm.StartPosition = FormStartPosition.Manual;
+                    nextForm.Location = this.Location;
+                    nextForm.Location = this.Location;
                     if (this.WindowState != FormWindowState.Maximized)
                     {
                         settings.width = this.Width;
@@ -242,7 +242,7 @@ namespace garveRix
                         settings.Location = this.Location;
                     }
                     this.Hide();
-                    Form1.ShowDialog();
+                    nextForm.ShowDialog();
                 }
             }
         }
@@ -377,7 +377,7 @@ namespace garveRix
             tableLayoutPanel7.Controls.Add(Settings_menu_table);
             // Move_and_Resize receives this form. It stays alive through that reference only,
             // since the local variable is never used again.
-            Move_and_Resize Move_1 = new Move_and_Resize(this);
+            Move_and_Resize move_and_resize = new Move_and_Resize(this);
  
         }
        

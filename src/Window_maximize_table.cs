@@ -45,9 +45,9 @@ namespace garveRix
 		{
             // A new Move_and_Resize is made on every click, so any state it holds lasts for one
             // click only.
-            Move_and_Resize info = new Move_and_Resize(form);
+            Move_and_Resize move_and_resize = new Move_and_Resize(form);
 			// Unlike minimize and close, every mouse button reaches this call.
-			info.full_screen(sender, e);
+			move_and_resize.full_screen(sender, e);
 		}		
     }
 }
