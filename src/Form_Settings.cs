@@ -53,8 +53,6 @@ namespace garveRix
             set_view();
             
             control.is_window_open[(int)S.WINDOW.SETTINGS] = this;
-            Font Head_font = new Font("Ebrima", 32);
-            Font Head_font1 = new Font("Ebrima", 16);
             Font Table_font = new Font("Ebrima", 12, FontStyle.Bold);
           
             Settings_menu_Settings_label.Font = Table_font;
@@ -84,12 +82,12 @@ namespace garveRix
         private void tableLayoutPanel12_MouseEnter(object sender, EventArgs e)
         {
           
-            Settings_menu_Colorprofile_label.ForeColor = Color.FromArgb(0, 159, 42);
+            Settings_menu_Colorprofile_label.ForeColor = S.pribeVik;
         }
         private void tableLayoutPanel14_MouseEnter(object sender, EventArgs e)
         {
           
-            Settings_menu_Languages_label.ForeColor = Color.FromArgb(0, 159, 42);
+            Settings_menu_Languages_label.ForeColor = S.pribeVik;
         }
 
         private void tableLayoutPanel12_MouseLeave(object sender, EventArgs e)
@@ -106,13 +104,13 @@ namespace garveRix
         private void label7_MouseEnter(object sender, EventArgs e)
         {
            
-            Settings_menu_Colorprofile_label.ForeColor = Color.FromArgb(0, 159, 42);
+            Settings_menu_Colorprofile_label.ForeColor = S.pribeVik;
         }
 
         private void label9_MouseEnter(object sender, EventArgs e)
         {
      
-            Settings_menu_Languages_label.ForeColor = Color.FromArgb(0, 159, 42);
+            Settings_menu_Languages_label.ForeColor = S.pribeVik;
         }
 
         private void label7_MouseLeave(object sender, EventArgs e)
