@@ -4,7 +4,7 @@ namespace garveRix
     using System.Windows.Forms;
 
     /// <summary>
-    /// Label for the door-open temperature. At 0x63 (99 px) it is one of the widest captions, and
+    /// Label for the door-open temperature. At 99 px it is one of the widest captions, and
     /// translations may make it wider.
     /// </summary>
     internal class DoorOpen_temp_name_label : Label

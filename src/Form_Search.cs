@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 
-using System.Net.Sockets;
-using System.Drawing.Imaging;
 
 namespace garveRix
 {

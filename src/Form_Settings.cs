@@ -232,7 +232,6 @@ namespace garveRix
 
                     nextForm.StartPosition = FormStartPosition.Manual;
                     nextForm.Location = this.Location;
-                    nextForm.Location = this.Location;
                     if (this.WindowState != FormWindowState.Maximized)
                     {
                         settings.width = this.Width;

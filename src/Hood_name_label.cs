@@ -20,7 +20,7 @@ namespace garveRix
             this.ForeColor = Color.White;
             this.Location = new Point(4, 98);
             this.Name = "Hood_name_label";
-            // 0x25 is 37 px wide. Because AutoSize is true, the size is recalculated from the
+            // The width is 37 px. Because AutoSize is true, the size is recalculated from the
             // translated caption and this value is only a starting size.
             this.Size = new Size(37, 13);
             this.TabIndex = 4;

@@ -20,7 +20,7 @@ namespace garveRix
             // same font so the column looks uniform.
             this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
             this.ForeColor = Color.White;
-            // 0x29 is 41 px. The Y positions 41, 60, 79, 98, 117, 136, 155 and 176 stack the eight
+            // The Y positions 41, 60, 79, 98, 117, 136, 155 and 176 stack the eight
             // labels about 19 px apart.
             this.Location = new Point(4, 41);
             this.Name = "Preheat2_name_label";

@@ -18,7 +18,7 @@ namespace garveRix
             this.AutoSize = true;
             this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
             this.ForeColor = Color.White;
-            // 0x4f is 79 px. Changing one Y value means shifting the labels below it too, or the
+            // Changing one Y value means shifting the labels below it too, or the
             // column spacing breaks.
             this.Location = new Point(4, 79);
             this.Name = "Reflow_name_label";

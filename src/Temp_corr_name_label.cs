@@ -18,7 +18,7 @@ namespace garveRix
             this.AutoSize = true;
             this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
             this.ForeColor = Color.White;
-            // 0x9b is 155 px, which is 19 px below the bottom-heat label at 136. Keep this step
+            // Y 155 is 19 px below the bottom-heat label at 136. Keep this step
             // when adding or removing rows.
             this.Location = new Point(4, 155);
             this.Name = "Temp_corr_name_label";

@@ -4,7 +4,7 @@ namespace garveRix
     using System.Windows.Forms;
 
     /// <summary>
-    /// Label for the heat-up condition. It is the last row: Y 0xb0 (176 px), 21 px below the
+    /// Label for the heat-up condition. It is the last row: Y 176, 21 px below the
     /// previous one, where the other rows are 19 px apart.
     /// </summary>
     internal class TrampUp_name_label : Label
