@@ -30,60 +30,58 @@ namespace garveRix
 
         public void draw_lines(System.Drawing.Graphics g1)
         {
-            System.Drawing.Color color = this.colors[1];
-            System.Drawing.Color color2 = this.colors[2];
+            System.Drawing.Color top_color = this.colors[1];
+            System.Drawing.Color bottom_color = this.colors[2];
             System.Drawing.Brush brush = null;
             // The plot area starts 36 px from the left and ends 25 px above the bottom. The left
             // strip holds the temperature labels and the bottom strip holds the minute labels.
-            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0x24, 0, this.pb2.Width - 0x24, this.pb2.Height - 0x19);
-            brush = new LinearGradientBrush(rect, color, color2, LinearGradientMode.Vertical);
+            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(36, 0, this.pb2.Width - 36, this.pb2.Height - 25);
+            brush = new LinearGradientBrush(rect, top_color, bottom_color, LinearGradientMode.Vertical);
             g1.FillRectangle(brush, rect);
-            int num = 0;
+            int degrees = 0;
             // One grid step is 50 °C, drawn Height/7 pixels apart. With Height 350 the step is 50
             // px and the first line is at y = 275. The 0 °C level gets no line here because the
             // axis bar in draw_y_axis marks it.
-            int num2 = this.pb2.Height / 7;
-            float y = (this.pb2.Height - 0x19) - num2;
-            Pen p = new Pen(this.colors[3]);
-            Pen pen2 = new Pen(this.colors[3]);
-            while (num <= 300)
+            int step_px = this.pb2.Height / 7;
+            float y = (this.pb2.Height - 25) - step_px;
+            Pen grid_pen = new Pen(this.colors[3]);
+            Pen tick_pen = new Pen(this.colors[3]);
+            while (degrees <= 300)
             {
-                g1.DrawLine(p, 33f, y, (float)this.pb2.Width, y);
-                g1.DrawLine(pen2, (float)30f, y, (float)35f, y);
-                num += 50;
-                y -= num2;
+                g1.DrawLine(grid_pen, 33f, y, this.pb2.Width, y);
+                g1.DrawLine(tick_pen, 30f, y, 35f, y);
+                degrees += 50;
+                y -= step_px;
             }
-            SolidBrush brush2 = new SolidBrush(this.colors[3]);
+            SolidBrush border_brush = new SolidBrush(this.colors[3]);
             rect = new System.Drawing.Rectangle(0, -1, this.pb2.Width, 3);
-            g1.FillRectangle(brush2, rect);
+            g1.FillRectangle(border_brush, rect);
             rect = new System.Drawing.Rectangle(this.pb2.Width - 3, -1, 3, this.pb2.Height);
-            g1.FillRectangle(brush2, rect);
+            g1.FillRectangle(border_brush, rect);
         }
 
         public void draw_y_axis(System.Drawing.Graphics g1)
         {
-            int num = 0;
-            int num2 = this.pb2.Height / 7;
+            int degrees = 0;
+            int step_px = this.pb2.Height / 7;
             // Labels start 4 px above the x-axis bar at Height-25 and are moved up another 4 px
             // inside their box. Right alignment in a 30 px box keeps them left of the axis at x =
             // 34.
-            float y = ((this.pb2.Height - (float) 25f) - (float) 4f);
-            System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black);
+            float y = ((this.pb2.Height - 25f) - 4f);
             SolidBrush brush = new SolidBrush(this.colors[3]);
-            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0x22, 0, 2, this.pb2.Height - 0x12);
+            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(34, 0, 2, this.pb2.Height - 18);
             g1.FillRectangle(brush, rect);
-            rect = new System.Drawing.Rectangle(0x1f, this.pb2.Height - 0x19, this.pb2.Width, 2);
+            rect = new System.Drawing.Rectangle(31, this.pb2.Height - 25, this.pb2.Width, 2);
             g1.FillRectangle(brush, rect);
-            while (num <= 300)
+            while (degrees <= 300)
             {
-                System.Drawing.Font font = new System.Drawing.Font("Tahoma", (float) 10f, FontStyle.Regular);
-                SolidBrush brush2 = new SolidBrush(this.colors[3]);
+                System.Drawing.Font font = new System.Drawing.Font("Tahoma", 10f, FontStyle.Regular);
                 System.Drawing.PointF point = new System.Drawing.PointF(0f, y);
                 StringFormat format = new StringFormat();
                 format.Alignment = StringAlignment.Far;
-                g1.DrawString(num.ToString(), font, new SolidBrush(this.colors[3]), new System.Drawing.RectangleF(point.X, point.Y - 4f, 30f, 15f), format);
-                num += 50;
-                y -= num2;
+                g1.DrawString(degrees.ToString(), font, new SolidBrush(this.colors[3]), new System.Drawing.RectangleF(point.X, point.Y - 4f, 30f, 15f), format);
+                degrees += 50;
+                y -= step_px;
             }
         }
 
@@ -94,37 +92,35 @@ namespace garveRix
                 // The label count comes from size, but the positions come from
                 // translate_ctrlpt_real_to_px, which scales by this.time. Labels at or left of x =
                 // 37 are dropped.
-                int num = (size / 60) + 1;
-                int num3 = ((this.pb2.Width - 0x24) - 10) / num;
-                float x = 0x24 + num3;
-                for (int i = 1; i <= num; i++)
+                int columns = (size / 60) + 1;
+                int column_px = ((this.pb2.Width - 36) - 10) / columns;
+                float x = 36 + column_px;
+                for (int i = 1; i <= columns; i++)
                 {
-                    int num6;
-                    int num7;
-                    this.translate_ctrlpt_real_to_px(i * 60, 0, out num6, out num7);
-                    System.Drawing.Font font = new System.Drawing.Font("Tahoma", (float) 10f, FontStyle.Regular);
-                    SolidBrush brush = new SolidBrush(this.colors[3]);
-                    System.Drawing.PointF point = new System.Drawing.PointF((float) (num6 - 5), (float) (this.pb2.Height - 20));
+                    int label_x;
+                    this.translate_ctrlpt_real_to_px(i * 60, 0, out label_x, out _);
+                    System.Drawing.Font font = new System.Drawing.Font("Tahoma", 10f, FontStyle.Regular);
+                    System.Drawing.PointF point = new System.Drawing.PointF(label_x - 5, this.pb2.Height - 20);
                     if (point.X > 37f)
                     {
                         StringFormat format = new StringFormat();
                         format.Alignment = StringAlignment.Center;
                         // Labels are thinned so they don't crowd: below 16 minutes every minute
                         // gets one, up to 31 every second minute, and above that every fifth.
-                        if (num < 0x10)
+                        if (columns < 16)
                         {
                             g1.DrawString(i.ToString(), font, new SolidBrush(this.colors[3]), point);
                         }
-                        else if ((num < 0x20) && ((i % 2) == 0))
+                        else if ((columns < 32) && ((i % 2) == 0))
                         {
                             g1.DrawString(i.ToString(), font, new SolidBrush(this.colors[3]), point);
                         }
-                        else if ((num > 0x1f) && ((i % 5) == 0))
+                        else if ((columns > 31) && ((i % 5) == 0))
                         {
                             g1.DrawString(i.ToString(), font, new SolidBrush(this.colors[3]), point);
                         }
                     }
-                    x += num3;
+                    x += column_px;
                 }
             }
         }
@@ -133,34 +129,32 @@ namespace garveRix
         {
             if (this.time != 0)
             {
-                int num = (size / 60) + 1;
-                int num2 = ((this.pb2.Width - 0x24) - 10) / (num * 60);
-                int num3 = ((this.pb2.Width - 0x24) - 10) / num;
-                float x = 0x24 + num3;
+                int columns = (size / 60) + 1;
+                int column_px = ((this.pb2.Width - 36) - 10) / columns;
+                float x = 36 + column_px;
                 Pen pen = new Pen(this.colors[3]);
-                for (int i = 1; i <= num; i++)
+                for (int i = 1; i <= columns; i++)
                 {
-                    this.translate_ctrlpt_real_to_px(i * 60, 0, out int num6, out _);
-                    int num7 = num6;
-                    if (num7 > 0x25)
+                    this.translate_ctrlpt_real_to_px(i * 60, 0, out int tick_x, out _);
+                    if (tick_x > 37)
                     {
-                        g1.DrawLine(pen, num6, this.pb2.Height - 0x1c, num6, this.pb2.Height - 0x15);
+                        g1.DrawLine(pen, tick_x, this.pb2.Height - 28, tick_x, this.pb2.Height - 21);
                         // Ticks are thinned the same way as the labels in draw_x_axis. The thinned
                         // ticks reach 2 px higher.
-                        if (num < 0x10)
+                        if (columns < 16)
                         {
-                            g1.DrawLine(pen, num6, this.pb2.Height - 0x1c, num6, this.pb2.Height - 0x15);
+                            g1.DrawLine(pen, tick_x, this.pb2.Height - 28, tick_x, this.pb2.Height - 21);
                         }
-                        else if ((num < 0x20) && ((i % 2) == 0))
+                        else if ((columns < 32) && ((i % 2) == 0))
                         {
-                            g1.DrawLine(pen, num6, this.pb2.Height - 30, num6, this.pb2.Height - 0x15);
+                            g1.DrawLine(pen, tick_x, this.pb2.Height - 30, tick_x, this.pb2.Height - 21);
                         }
-                        else if ((num > 0x1f) && ((i % 5) == 0))
+                        else if ((columns > 31) && ((i % 5) == 0))
                         {
-                            g1.DrawLine(pen, num6, this.pb2.Height - 30, num6, this.pb2.Height - 0x15);
+                            g1.DrawLine(pen, tick_x, this.pb2.Height - 30, tick_x, this.pb2.Height - 21);
                         }
                     }
-                    x += num3;
+                    x += column_px;
                 }
             }
         }
@@ -172,15 +166,15 @@ namespace garveRix
         /// </summary>
         public void translate_ctrlpt_real_to_px(int x, int y, out int pt_x, out int pt_y)
         {
-            int num = (this.time / 60) + 1;
-            int num2 = ((this.pb2.Width - 0x24) - 10) / num;
-            int num3 = this.pb2.Height / 7;
-            pt_x = 0x25 + ((x / 60) * num2);
-            int num4 = x % 60;
-            pt_x += (num2 * num4) / 60;
+            int columns = (this.time / 60) + 1;
+            int column_px = ((this.pb2.Width - 36) - 10) / columns;
+            int row_px = this.pb2.Height / 7;
+            pt_x = 37 + ((x / 60) * column_px);
+            int rest_sec = x % 60;
+            pt_x += (column_px * rest_sec) / 60;
             // With Height 350, 0 °C maps to y = 320 and 50 °C maps to y = 270.
-            pt_y = ((this.pb2.Height - ((y / 50) * num3)) - num3) + ((this.pb2.Height - 0x19) - (6 * num3));
-            pt_y -= ((y % 50) * num3) / 50;
+            pt_y = ((this.pb2.Height - ((y / 50) * row_px)) - row_px) + ((this.pb2.Height - 25) - (6 * row_px));
+            pt_y -= ((y % 50) * row_px) / 50;
             pt_y -= 5;
         }
     }
