@@ -39,23 +39,23 @@ namespace garveRix
             brush = new LinearGradientBrush(brush_panel2Rect, color1, color2, LinearGradientMode.Vertical);
             g1.FillRectangle(brush, brush_panel2Rect);
 
-            Int32 j = 0;
+            Int32 degrees = 0;
             Int32 height = pb2.Height / 7;
-            float y = (float)pb2.Height - (float)25 - (float)height;
-            Pen pen1 = new Pen(colors[7]);
-            Pen pen2 = new Pen(colors[8]);
+            float y = (float)pb2.Height - 25 - height;
+            Pen grid_pen = new Pen(colors[7]);
+            Pen tick_pen = new Pen(colors[8]);
             // Seven grid lines, for 0 to 300 degrees in steps of 50, each Height/7 apart, starting
             // one band above the x axis.
             while (true) //drawing the diagram lines
             {
-                if (j > 300)
+                if (degrees > 300)
                 {
                     break;
                 }
-                g1.DrawLine(pen1, (float)33, y, pb2.Width, y);
-                g1.DrawLine(pen2, (float)30, y, (float)35, y);
+                g1.DrawLine(grid_pen, 33, y, pb2.Width, y);
+                g1.DrawLine(tick_pen, 30, y, 35, y);
 
-                j = j + 50;
+                degrees = degrees + 50;
                 y = y - height;
             }
 
@@ -70,108 +70,106 @@ namespace garveRix
         public void draw_y_axis(Graphics g1)
         {
 
-            Int32 j = 0;
+            Int32 degrees = 0;
             Int32 height = pb2.Height / 7;
             // The labels start 4 px above the x axis line and step Height/7 per 50 degrees, to
             // line up with the grid.
-            float y = (float)pb2.Height - (float)25 - (float)4;
-            Pen pen1 = new Pen(Color.Black);
-            SolidBrush br1 = new SolidBrush(colors[3]);
+            float y = (float)pb2.Height - 25 - 4;
+            SolidBrush axis_brush = new SolidBrush(colors[3]);
             Rectangle rect_y = new Rectangle(34, 0, 2, pb2.Height - 18);
-            g1.FillRectangle(br1, rect_y);
+            g1.FillRectangle(axis_brush, rect_y);
 
             Rectangle rect_x = new Rectangle(31, pb2.Height - 25, pb2.Width, 2);
-            g1.FillRectangle(br1, rect_x);
+            g1.FillRectangle(axis_brush, rect_x);
 
             while (true)
             {
-                if (j > 300)
+                if (degrees > 300)
                 {
                     break;
                 }
 
                 //Drawing degrees
                 Font font = new Font("Tahoma", 10, FontStyle.Regular);
-                SolidBrush brush = new SolidBrush(colors[3]);
                 PointF locRect = new PointF(0, y);
 
                 StringFormat stringFormat = new StringFormat();
                 stringFormat.Alignment = StringAlignment.Far;
 
-                g1.DrawString(j.ToString(), font, new SolidBrush(colors[3]),
+                g1.DrawString(degrees.ToString(), font, new SolidBrush(colors[3]),
                     new RectangleF(locRect.X, locRect.Y - 4, 30, 15), stringFormat);
-                j = j + 50;
+                degrees = degrees + 50;
                 y = y - height;
             }
         }
 
         public void draw_xaxis_lines(Graphics g1)
         {
-            Int32 j, k, l;
+            Int32 minute, tick_x;
             Pen pen;
             // A time of 0 draws no x ticks or labels.
             if (this.time != 0)
             {
-                Int32 z = time / 60 + 1; //numer of columns
-                // w is never used here. The spacing comes from translate_ctrlpt_real_to_px.
-                Int32 w = (pb2.Width - 36 - 10) / (z*60); //pixels per column
-                Int32 e = (pb2.Width - 36 - 10) / z; //pixels per column
-                float x = 36 + e;
+                Int32 columns = time / 60 + 1; //numer of columns
+                // sec_px is never used here. The spacing comes from translate_ctrlpt_real_to_px.
+                Int32 sec_px = (pb2.Width - 36 - 10) / (columns*60); //pixels per column
+                Int32 column_px = (pb2.Width - 36 - 10) / columns; //pixels per column
+                float x = 36 + column_px;
                 pen = new Pen(colors[3]);
                 // With data present, ticks run to the minute after the last PCB sample, shifted by
-                // start_draw. Without data they fill the z columns of the set time.
+                // start_draw. Without data they fill the columns of the set time.
                 if (control_lines.PCB_line.Count > 0)
                 {
-                    j = 1;
-                    for (; j <= control_lines.PCB_line[control_lines.PCB_line.Count - 1].X / 60 + 1; j++)
+                    minute = 1;
+                    for (; minute <= control_lines.PCB_line[control_lines.PCB_line.Count - 1].X / 60 + 1; minute++)
                     {
-                        translate_ctrlpt_real_to_px((int)j * 60 - control_lines.start_draw, 0, out k, out l);
+                        translate_ctrlpt_real_to_px(minute * 60 - control_lines.start_draw, 0, out tick_x, out _);
                         // Ticks that land on or left of the y axis after the start_draw shift are
                         // not drawn.
-                        if (k > 36 + 1)
+                        if (tick_x > 36 + 1)
                         {
-                            g1.DrawLine(pen, (float)k, pb2.Height - 30 + 2, (float)k, pb2.Height - 22 + 1);
+                            g1.DrawLine(pen, (float)tick_x, pb2.Height - 30 + 2, (float)tick_x, pb2.Height - 22 + 1);
                             // Below 16 columns every minute gets a tick. Below 32 every second
                             // minute gets a taller tick, and beyond that every fifth minute.
-                            if (z < 16)
+                            if (columns < 16)
                             {
-                                g1.DrawLine(pen, (float)k, pb2.Height - 30 + 2, (float)k, pb2.Height - 22 + 1);
+                                g1.DrawLine(pen, (float)tick_x, pb2.Height - 30 + 2, (float)tick_x, pb2.Height - 22 + 1);
                             }
-                            else if (z < 32 && j % 2 == 0)
+                            else if (columns < 32 && minute % 2 == 0)
                             {
-                                g1.DrawLine(pen, (float)k, pb2.Height - 30, (float)k, pb2.Height - 22 + 1);
+                                g1.DrawLine(pen, (float)tick_x, pb2.Height - 30, (float)tick_x, pb2.Height - 22 + 1);
                             }
-                            else if (z > 31 && j % 5 == 0)
+                            else if (columns > 31 && minute % 5 == 0)
                             {
-                                g1.DrawLine(pen, (float)k, pb2.Height - 30, (float)k, pb2.Height - 22 + 1);
+                                g1.DrawLine(pen, (float)tick_x, pb2.Height - 30, (float)tick_x, pb2.Height - 22 + 1);
                             }
                         }
-                        x = x + e;
+                        x = x + column_px;
                     }
                 }
                 else
                 {
-                    j = 1;
-                    for (; j <= z; j++)
+                    minute = 1;
+                    for (; minute <= columns; minute++)
                     {
-                        translate_ctrlpt_real_to_px((int)j * 60 - control_lines.start_draw, 0, out k, out l);
-                        if (k > 36 + 1)
+                        translate_ctrlpt_real_to_px(minute * 60 - control_lines.start_draw, 0, out tick_x, out _);
+                        if (tick_x > 36 + 1)
                         {
-                            g1.DrawLine(pen, (float)k, pb2.Height - 30 + 2, (float)k, pb2.Height - 22 + 1);
-                            if (z < 16)
+                            g1.DrawLine(pen, (float)tick_x, pb2.Height - 30 + 2, (float)tick_x, pb2.Height - 22 + 1);
+                            if (columns < 16)
                             {
-                                g1.DrawLine(pen, (float)k, pb2.Height - 30 + 2, (float)k, pb2.Height - 22 + 1);
+                                g1.DrawLine(pen, (float)tick_x, pb2.Height - 30 + 2, (float)tick_x, pb2.Height - 22 + 1);
                             }
-                            else if (z < 32 && j % 2 == 0)
+                            else if (columns < 32 && minute % 2 == 0)
                             {
-                                g1.DrawLine(pen, (float)k, pb2.Height - 30, (float)k, pb2.Height - 22 + 1);
+                                g1.DrawLine(pen, (float)tick_x, pb2.Height - 30, (float)tick_x, pb2.Height - 22 + 1);
                             }
-                            else if (z > 31 && j % 5 == 0)
+                            else if (columns > 31 && minute % 5 == 0)
                             {
-                                g1.DrawLine(pen, (float)k, pb2.Height - 30, (float)k, pb2.Height - 22 + 1);
+                                g1.DrawLine(pen, (float)tick_x, pb2.Height - 30, (float)tick_x, pb2.Height - 22 + 1);
                             }
                         }
-                        x = x + e;
+                        x = x + column_px;
                     }
                 }
             }
@@ -179,25 +177,23 @@ namespace garveRix
 
         public void draw_x_axis(Graphics g1)
         {
-            Int32 j, k, l;
+            Int32 minute, label_x;
             Font font;
-            SolidBrush brush;
             PointF locRect;
             StringFormat stringFormat;
             if (this.time != 0)
             {
-                Int32 z = time / 60 + 1; //numer of columns
-                Int32 w = (pb2.Width - 36 - 10) / z; //pixels per column
-                float x = 36 + w;
+                Int32 columns = time / 60 + 1; //numer of columns
+                Int32 column_px = (pb2.Width - 36 - 10) / columns; //pixels per column
+                float x = 36 + column_px;
                 if (control_lines.PCB_line.Count > 0)
                 {
-                    j = 1;
-                    for (; j <= control_lines.PCB_line[control_lines.PCB_line.Count - 1].X / 60 + 1; j++)
+                    minute = 1;
+                    for (; minute <= control_lines.PCB_line[control_lines.PCB_line.Count - 1].X / 60 + 1; minute++)
                     {
-                        translate_ctrlpt_real_to_px((int)j * 60 - control_lines.start_draw, 0, out k, out l);
+                        translate_ctrlpt_real_to_px(minute * 60 - control_lines.start_draw, 0, out label_x, out _);
                         font = new Font("Tahoma", 10, FontStyle.Regular);
-                        brush = new SolidBrush(colors[3]);
-                        locRect = new PointF((float)(k - 5), (float)(pb2.Height - 20));
+                        locRect = new PointF(label_x - 5, pb2.Height - 20);
 
                         // Labels are offset 5 px left of the tick and kept clear of the y axis.
                         // They thin out with the column count just as the ticks do.
@@ -205,56 +201,55 @@ namespace garveRix
                         {
                             stringFormat = new StringFormat();
                             stringFormat.Alignment = StringAlignment.Center;
-                            if (z < 16)
+                            if (columns < 16)
                             {
-                                g1.DrawString(j.ToString(), font, new SolidBrush(colors[3]),
+                                g1.DrawString(minute.ToString(), font, new SolidBrush(colors[3]),
                                 locRect);
                             }
-                            else if (z < 32 && (j % 2 == 0))
+                            else if (columns < 32 && (minute % 2 == 0))
                             {
-                                g1.DrawString(j.ToString(), font, new SolidBrush(colors[3]),
+                                g1.DrawString(minute.ToString(), font, new SolidBrush(colors[3]),
                                 locRect);
                             }
-                            else if (z > 31 && j % 5 == 0)
+                            else if (columns > 31 && minute % 5 == 0)
                             {
-                                g1.DrawString(j.ToString(), font, new SolidBrush(colors[3]),
+                                g1.DrawString(minute.ToString(), font, new SolidBrush(colors[3]),
                                 locRect);
                             }
                         }
-                        x = x + w;
+                        x = x + column_px;
                     }
                 }
                 else
                 {
-                    j = 1;
-                    for (; j <= z; j++)
+                    minute = 1;
+                    for (; minute <= columns; minute++)
                     {
-                        translate_ctrlpt_real_to_px((int)j * 60 - control_lines.start_draw, 0, out k, out l);
+                        translate_ctrlpt_real_to_px(minute * 60 - control_lines.start_draw, 0, out label_x, out _);
                         font = new Font("Tahoma", 10, FontStyle.Regular);
-                        brush = new SolidBrush(colors[3]);
-                        locRect = new PointF((float)(k - 5), (float)(pb2.Height - 20));
+                        locRect = new PointF(label_x - 5, pb2.Height - 20);
 
                         if (locRect.X > 37)
                         {
                             stringFormat = new StringFormat();
                             stringFormat.Alignment = StringAlignment.Center;
-                            if (z < 16)
+                            if (columns < 16)
                             {
-                                g1.DrawString(j.ToString(), font, new SolidBrush(colors[3]),
+                                g1.DrawString(minute.ToString(), font, new SolidBrush(colors[3]),
                                 locRect);
                             }
-                            else if (z < 32 && (j % 2 == 0))
+                            else if (columns < 32 && (minute % 2 == 0))
                             {
-                                g1.DrawString(j.ToString(), font, new SolidBrush(colors[3]),
+                                g1.DrawString(minute.ToString(), font, new SolidBrush(colors[3]),
                                 locRect);
                             }
-                            else if (z > 31 && j % 5 == 0)
+                            else if (columns > 31 && minute % 5 == 0)
                             {
-                                g1.DrawString(j.ToString(), font, new SolidBrush(colors[3]),
+                                g1.DrawString(minute.ToString(), font, new SolidBrush(colors[3]),
                                 locRect);
                             }
                         }
-                        x = x + w;
+                        x = x + column_px;
                     }
                 }
             }
@@ -293,30 +288,30 @@ namespace garveRix
         /// Returns the Y of the point at exactly this x, or else of the nearer neighbour around it,
         /// the right one on a tie. Returns -1 when x is outside the curve or the list is empty.
         /// </summary>
-        public int count_y(List<Point> t, int line)
+        public int count_y(List<Point> points, int line)
         {
             Int32 j = 0;
-            for (; j < t.Count; j++)
+            for (; j < points.Count; j++)
             {
-                if (t[j].X == line)
+                if (points[j].X == line)
                 {
-                    return t[j].Y;
+                    return points[j].Y;
                 }
             }
             j = 0;
-            for (; j < t.Count - 1; j++)
+            for (; j < points.Count - 1; j++)
             {
-                if (t[j].X < line && t[j + 1].X > line)
+                if (points[j].X < line && points[j + 1].X > line)
                 {
-                    Int32 b1 = System.Math.Abs(line - t[j].X);
-                    Int32 b2 = System.Math.Abs(line - t[j + 1].X);
-                    if (b1 < b2)
+                    Int32 dist_left = System.Math.Abs(line - points[j].X);
+                    Int32 dist_right = System.Math.Abs(line - points[j + 1].X);
+                    if (dist_left < dist_right)
                     {
-                        return t[j].Y;
+                        return points[j].Y;
                     }
                     else
                     {
-                        return t[j + 1].Y;
+                        return points[j + 1].Y;
                     }
                 }
             }
@@ -343,35 +338,35 @@ namespace garveRix
 
         public void draw_control_line1_h(Graphics g, String time, String temp)
         {
-            Int32 k = 0;
+            Int32 marker_y = 0;
             // measure chooses the curve the cursor reads from: 1 for PCB, 2 for top, 3 for bottom.
-            // Any other value leaves k at 0, the top edge.
+            // Any other value leaves marker_y at 0, the top edge.
             switch (control_lines.measure)
             {
                 case 1:
-                    k = count_y(control_lines.PCB_line_px, (int)control_lines.control_line1);
+                    marker_y = count_y(control_lines.PCB_line_px, control_lines.control_line1);
                     break;
 
                 case 2:
-                    k = count_y(control_lines.top_line_px, (int)control_lines.control_line1);
+                    marker_y = count_y(control_lines.top_line_px, control_lines.control_line1);
                     break;
 
                 case 3:
-                    k = count_y(control_lines.bot_line_px, (int)control_lines.control_line1);
+                    marker_y = count_y(control_lines.bot_line_px, control_lines.control_line1);
                     break;
             }
 
             Point p1 = new Point();
             Point p2 = new Point();
             p1.X = 36;
-            p1.Y = k;
+            p1.Y = marker_y;
             p2.X = pb2.Width;
-            p2.Y = k;
+            p2.Y = marker_y;
             g.DrawLine(new Pen(colors[7], 2), p1, p2);
 
             Brush brush = new SolidBrush(colors[7]);
-            Point p = new Point((int)control_lines.control_line1, k);
-            p = new Point((int)control_lines.control_line1, k);
+            Point p = new Point(control_lines.control_line1, marker_y);
+            p = new Point(control_lines.control_line1, marker_y);
             g.FillEllipse(brush, p.X - 4, p.Y - 4, 8, 8);
 
             if (control_lines.active == 1)
@@ -386,34 +381,34 @@ namespace garveRix
 
         public void draw_control_line2_h(Graphics g, String time, String temp)
         {
-            int k = 0;
+            int marker_y = 0;
             switch (control_lines.measure)
             {
                 case 1:
-                    k = count_y(control_lines.PCB_line_px, (int)control_lines.control_line2);
+                    marker_y = count_y(control_lines.PCB_line_px, control_lines.control_line2);
                     break;
 
                 case 2:
-                    k = count_y(control_lines.top_line_px, (int)control_lines.control_line2);
+                    marker_y = count_y(control_lines.top_line_px, control_lines.control_line2);
                     break;
 
                 case 3:
-                    k = count_y(control_lines.bot_line_px, (int)control_lines.control_line2);
+                    marker_y = count_y(control_lines.bot_line_px, control_lines.control_line2);
                     break;
             }
 
             Point p1 = new Point();
             Point p2 = new Point();
             p1.X = 36;
-            p1.Y = k;
+            p1.Y = marker_y;
             p2.X = pb2.Width;
-            p2.Y = k;
+            p2.Y = marker_y;
             Pen pen = new Pen(colors[8], 2);
             g.DrawLine(pen, p1, p2);
 
             Brush brush = new SolidBrush(colors[8]);
-            Point p = new Point((int)control_lines.control_line2, k);
-            p = new Point((int)control_lines.control_line2, k);
+            Point p = new Point(control_lines.control_line2, marker_y);
+            p = new Point(control_lines.control_line2, marker_y);
             g.FillEllipse(brush, p.X - 4, p.Y - 4, 8, 8);
 
             if (control_lines.active == 2)
@@ -425,18 +420,18 @@ namespace garveRix
 
         public void translate_ctrlpt_real_to_px(int x, int y, out int pt_x, out int pt_y)
         {
-            Int32 z = time / 60 + 1; //numer of columns
-            Int32 w = (pb2.Width - 36 - 10) / z; //pixels per column
-            Int32 s = pb2.Height / 7;
+            Int32 columns = time / 60 + 1; //numer of columns
+            Int32 column_px = (pb2.Width - 36 - 10) / columns; //pixels per column
+            Int32 row_px = pb2.Height / 7;
 
-            pt_x = 36 + 1 + x / 60 * w; //result
-            Int32 p = x % 60; //cutting off exutra time, which is less then 1 minuter (3:45 => 3 min 45 sec - want to get 45 sec)
-            pt_x = pt_x + w * p / 60; //adding the rest of time to the result
+            pt_x = 36 + 1 + x / 60 * column_px; //result
+            Int32 rest_sec = x % 60; //cutting off exutra time, which is less then 1 minuter (3:45 => 3 min 45 sec - want to get 45 sec)
+            pt_x = pt_x + column_px * rest_sec / 60; //adding the rest of time to the result
 
             // Same as the diagram3 mapping except that x starts at 37 as 36 + 1. The two classes
             // must stay in step so cursor conversions match the drawn curves.
-            pt_y = pb2.Height - y / 50 * s - s + (pb2.Height - 25 - 6 * s); //divide pixels
-            pt_y = pt_y - (y % 50 * s / 50) - 5; //left temperatures ( + the rest from the divided values of y)
+            pt_y = pb2.Height - y / 50 * row_px - row_px + (pb2.Height - 25 - 6 * row_px); //divide pixels
+            pt_y = pt_y - (y % 50 * row_px / 50) - 5; //left temperatures ( + the rest from the divided values of y)
         }
     }
 }
