@@ -74,11 +74,11 @@ namespace garveRix
             if (p2.Height != 1)
             {
                 // X AXIS
-                int time_10later = time / 60 + 1;
+                int columns = time / 60 + 1;
                 // The column count is whole minutes + 1. Width - 46 must be at least that count,
                 // or cellsize is 0 and the division below throws. Example: Width 646 and time 600
                 // give 11 columns of 54 px, and x = 172 gives 120 + 60*27/54 = 150 s.
-                int cellsize = (p2.Width - 36 - 10) / time_10later;
+                int cellsize = (p2.Width - 36 - 10) / columns;
                 int ycellsize = (p2.Height) / 7;
 
                 real_x = ((x - 37) / cellsize) * 60; //már csak perces bontásban van
@@ -105,8 +105,8 @@ namespace garveRix
         public void translate_ctrlpt_real_to_px(int x, int y, out int pt_x, out int pt_y)
         {
             // X AXIS
-            int time_10later = time / 60 + 1;
-            int cellsize = (p2.Width - 36 - 10) / time_10later;
+            int columns = time / 60 + 1;
+            int cellsize = (p2.Width - 36 - 10) / columns;
             int ycellsize = p2.Height / 7;
 
             // Example on the same grid: x = 150 s gives 37 + 2*54 + 27 = 172.
