@@ -51,8 +51,8 @@ namespace garveRix
         public bool is_onthe_panel2(int x, int y)
         {
             y = p2.Height - y;
-            Int32 s = p2.Height / 7;
-            if (x > 37 && x < p2.Width && y > 26 && y < 26 + 6 * s)
+            Int32 row_px = p2.Height / 7;
+            if (x > 37 && x < p2.Width && y > 26 && y < 26 + 6 * row_px)
             {
                 return true;
             }
@@ -64,21 +64,21 @@ namespace garveRix
             // A height of 1 returns (0,0) rather than mapping through a one-pixel chart.
             if (p2.Height != 1)
             {
-                Int32 z = time / 60 + 1; //numer of columns
-                Int32 w = (p2.Width - 36 - 10) / z; //pixels per column
-                Int32 s = p2.Height / 7;
+                Int32 columns = time / 60 + 1; //numer of columns
+                Int32 column_px = (p2.Width - 36 - 10) / columns; //pixels per column
+                Int32 row_px = p2.Height / 7;
                 // Whole minutes first, then the remainder within the column as a fraction of 60 s.
-                // With w = 50 and x = 37 + 125: 2*60 + 60*25/50 = 150 s.
-                real_x = (x - 37) / w * 60;
-                Int32 q = (x - 37) % w;
-                real_x = real_x + 60 * q / w;
+                // With column_px = 50 and x = 37 + 125: 2*60 + 60*25/50 = 150 s.
+                real_x = (x - 37) / column_px * 60;
+                Int32 remainder = (x - 37) % column_px;
+                real_x = real_x + 60 * remainder / column_px;
 
                 y = p2.Height - y; //y - y=0 is upside
-                // Same split for temperature, 50 degrees per band. With s = 40 and a flipped y of
+                // Same split for temperature, 50 degrees per band. With row_px = 40 and a flipped y of
                 // 26 + 100: 2*50 + 50*20/40 = 125 degrees.
-                real_y = (y - 26) / s * 50;
-                q = (y - 26) % s;
-                real_y = real_y + 50 * (q) / s;
+                real_y = (y - 26) / row_px * 50;
+                remainder = (y - 26) % row_px;
+                real_y = real_y + 50 * (remainder) / row_px;
             }
             else
             {
@@ -89,20 +89,20 @@ namespace garveRix
 
         public void translate_ctrlpt_real_to_px(int x, int y, out int pt_x, out int pt_y)
         {
-            Int32 z = time / 60 + 1; //numer of columns
-            Int32 w = (p2.Width - 36 - 10) / z; //pixels per column
-            Int32 s = p2.Height / 7;
+            Int32 columns = time / 60 + 1; //numer of columns
+            Int32 column_px = (p2.Width - 36 - 10) / columns; //pixels per column
+            Int32 row_px = p2.Height / 7;
 
             // Inverse of translate_ctrlpt_px_to_real but a pixel apart: x starts at 37, and y is
             // shifted a further 5 px up, so the two calls do not round-trip exactly.
-            pt_x = 37 + x / 60 * w; //result
-            Int32 q = x % 60; //cutting off exutra time, which is less then 1 minuter (3:45 => 3 min 45 sec - want to get 45 sec)
-            pt_x = pt_x + w * q / 60; //adding the rest of time to the result
+            pt_x = 37 + x / 60 * column_px; //result
+            Int32 remainder = x % 60; //cutting off exutra time, which is less then 1 minuter (3:45 => 3 min 45 sec - want to get 45 sec)
+            pt_x = pt_x + column_px * remainder / 60; //adding the rest of time to the result
 
             // The first terms place the bottom of the band for y/50. The last term adds the bottom
-            // margin left after six bands of s.
-            pt_y = p2.Height - y / 50 * s - s + (p2.Height - 25 - 6 * s); //divide pixels
-            pt_y = pt_y - (y % 50 * s / 50) - 5; //left temperatures ( + the rest from the divided values of y)
+            // margin left after six bands of row_px.
+            pt_y = p2.Height - y / 50 * row_px - row_px + (p2.Height - 25 - 6 * row_px); //divide pixels
+            pt_y = pt_y - (y % 50 * row_px / 50) - 5; //left temperatures ( + the rest from the divided values of y)
         }
 
         /// <summary>
@@ -112,35 +112,35 @@ namespace garveRix
         public int time_to_sec(String time, out String out_time)
         {
             int returned; //time changed to seconds
-            String[] s1 = time.Split(':'); //moving with the control point
-            int[] s2 = new int[2]; //in order to change "" to numerals
-            if (s1[0] == "  ")
+            String[] parts = time.Split(':'); //moving with the control point
+            int[] min_sec = new int[2]; //in order to change "" to numerals
+            if (parts[0] == "  ")
             {
-                s2[0] = 0;
+                min_sec[0] = 0;
             }
             else
             {
-                s2[0] = int.Parse(s1[0]);
+                min_sec[0] = int.Parse(parts[0]);
             }
-            if (s1[1] == "")
+            if (parts[1] == "")
             {
-                s2[1] = 0;
+                min_sec[1] = 0;
             }
             else
             {
                 // Seconds of 60 or more carry into minutes, so "01:90" gives 150 s and "02:30".
-                if (int.Parse(s1[1]) > 59) //in case of 90 sec => 1 min 30 sec => (31/60) = 1, 
+                if (int.Parse(parts[1]) > 59) //in case of 90 sec => 1 min 30 sec => (31/60) = 1, 
                 {     //1 is added to minuters, the others are new secondsr
-                    s2[0] = s2[0] + int.Parse(s1[1]) / 60;
-                    s2[1] = int.Parse(s1[1]) % 60;
+                    min_sec[0] = min_sec[0] + int.Parse(parts[1]) / 60;
+                    min_sec[1] = int.Parse(parts[1]) % 60;
                 }
                 else
                 {
-                    s2[1] = int.Parse(s1[1]);
+                    min_sec[1] = int.Parse(parts[1]);
                 }
             }
-            returned = (s2[0] * 60) + s2[1];
-            out_time = set_2byte(s2[0].ToString()) + ":" + set_2byte(s2[1].ToString());
+            returned = (min_sec[0] * 60) + min_sec[1];
+            out_time = set_2byte(min_sec[0].ToString()) + ":" + set_2byte(min_sec[1].ToString());
             return returned; //time of the control point (hh:mm, seconds)
         }
 
