@@ -97,16 +97,16 @@ namespace garveRix
             }
             else
             {
-                int f1 = System.Math.Abs(x - control_lines.control_line1);
-                int f2 = System.Math.Abs(x - control_lines.control_line2);
+                int dist1 = System.Math.Abs(x - control_lines.control_line1);
+                int dist2 = System.Math.Abs(x - control_lines.control_line2);
 
-                if (f1 < f2)
+                if (dist1 < dist2)
                 {
                     control_lines.active = 1;
                 }
                 else
                 {
-                    if (f1 > f2)
+                    if (dist1 > dist2)
                     {
                         control_lines.active = 2;
                     }
@@ -114,7 +114,7 @@ namespace garveRix
                     {
                         // At equal distance one cursor is picked at random, so overlapping cursors
                         // can still be separated by dragging.
-                        if (f1 == f2)
+                        if (dist1 == dist2)
                         {
                             // Random.Next excludes its upper bound, so this yields 1 or 2.
                             control_lines.active = rnd.Next(1, 3);
@@ -144,9 +144,7 @@ namespace garveRix
         /// </summary>
         public void Drag(int x, Form wnd)
         {
-            line line = new line(x);
-
-            line1_v = line;
+            line1_v = new line(x);
         }
 
         public void BeginDrag(int x)
@@ -171,25 +169,25 @@ namespace garveRix
         public void draw_zona_temp_line(Graphics g, List<Color> colors, MY_Process proc)
         {
             Pen pen = new Pen(colors[11]);
-            int a, b;
+            int level_y;
             if (proc.is_preheat1) //heat1
             {
-                draw_panel2.translate_ctrlpt_real_to_px(0, proc.preheat1_temp, out a, out b);
-                g.DrawLine(pen, 37, b, pb2.Width-4, b);
+                draw_panel2.translate_ctrlpt_real_to_px(0, proc.preheat1_temp, out _, out level_y);
+                g.DrawLine(pen, 37, level_y, pb2.Width-4, level_y);
             }
             if (proc.is_preheat2) //heat2
             {
-                draw_panel2.translate_ctrlpt_real_to_px(0, proc.preheat2_temp, out a, out b);
-                g.DrawLine(pen, 37, b, pb2.Width-4, b);
+                draw_panel2.translate_ctrlpt_real_to_px(0, proc.preheat2_temp, out _, out level_y);
+                g.DrawLine(pen, 37, level_y, pb2.Width-4, level_y);
             }
             if (proc.is_preheat3) //heat3
             {
-                draw_panel2.translate_ctrlpt_real_to_px(0, proc.preheat3_temp, out a, out b);
-                g.DrawLine(pen, 37, b, pb2.Width-4, b);
+                draw_panel2.translate_ctrlpt_real_to_px(0, proc.preheat3_temp, out _, out level_y);
+                g.DrawLine(pen, 37, level_y, pb2.Width-4, level_y);
             }
             //solder
-            draw_panel2.translate_ctrlpt_real_to_px(0, proc.solder_temp, out a, out b);
-            g.DrawLine(pen, 37, b, pb2.Width-4, b);
+            draw_panel2.translate_ctrlpt_real_to_px(0, proc.solder_temp, out _, out level_y);
+            g.DrawLine(pen, 37, level_y, pb2.Width-4, level_y);
         }
 
         /// <summary>
@@ -237,7 +235,7 @@ namespace garveRix
 
                 for (; i < control_lines.PCB_line.Count; i++)
                 {
-                    draw_panel2.translate_ctrlpt_real_to_px((int)control_lines.PCB_line[i].X - control_lines.start_draw, (int)control_lines.PCB_line[i].Y, out x, out y);
+                    draw_panel2.translate_ctrlpt_real_to_px(control_lines.PCB_line[i].X - control_lines.start_draw, control_lines.PCB_line[i].Y, out x, out y);
                     p = new System.Drawing.Point(x, y);
                     control_lines.PCB_line_px.Add(p);
                 }
@@ -245,7 +243,7 @@ namespace garveRix
                 i = control_lines.start_draw;
                 for (; i < control_lines.top_line.Count; i++)
                 {
-                    draw_panel2.translate_ctrlpt_real_to_px((int)control_lines.top_line[i].X - control_lines.start_draw, (int)control_lines.top_line[i].Y, out x, out y);
+                    draw_panel2.translate_ctrlpt_real_to_px(control_lines.top_line[i].X - control_lines.start_draw, control_lines.top_line[i].Y, out x, out y);
                     p = new System.Drawing.Point(x, y);
                     control_lines.top_line_px.Add(p);
                 }
@@ -253,7 +251,7 @@ namespace garveRix
                 i = control_lines.start_draw;
                 for (; i < control_lines.bot_line.Count; i++)
                 {
-                    draw_panel2.translate_ctrlpt_real_to_px((int)control_lines.bot_line[i].X - control_lines.start_draw, (int)control_lines.bot_line[i].Y, out x, out y);
+                    draw_panel2.translate_ctrlpt_real_to_px(control_lines.bot_line[i].X - control_lines.start_draw, control_lines.bot_line[i].Y, out x, out y);
                     p = new System.Drawing.Point(x, y);
                     control_lines.bot_line_px.Add(p);
                 }
