@@ -111,8 +111,6 @@ namespace garveRix
             if (this.time != 0)
             {
                 Int32 columns = time / 60 + 1; //numer of columns
-                // sec_px is never used here. The spacing comes from translate_ctrlpt_real_to_px.
-                Int32 sec_px = (pb2.Width - 36 - 10) / (columns*60); //pixels per column
                 Int32 column_px = (pb2.Width - 36 - 10) / columns; //pixels per column
                 float x = 36 + column_px;
                 pen = new Pen(colors[3]);
