@@ -30,8 +30,8 @@ namespace garveRix
         {
             control.answer = answer;
             control.is_open_question = false;
-            string send = "#3sQ " + control.question + " " + answer;
-            SerialHelper.serial_send(control.usb, send + " " + control.crc_class.get_crc(send) + "\r\n");
+            string command = "#3sQ " + control.question + " " + answer;
+            SerialHelper.serial_send(control.usb, command + " " + control.crc_class.get_crc(command) + "\r\n");
             this.Close();
         }
 
