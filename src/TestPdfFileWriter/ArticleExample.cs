@@ -51,9 +51,9 @@ namespace TestPdfFileWriter
                 gfx.DrawString(DateTime.Now.ToString("yyyy-MM-dd HH:mm"), font, XBrushes.Black, Margin, y + 10);
                 y += 24;
 
-                int num = control.actual_program_num;
-                MY_Process proc = control.processes_get(num - 1);
-                gfx.DrawString("Program " + num + ": " + (proc != null ? proc.program_name : "-"), bold, XBrushes.Black, Margin, y + 10);
+                int programNum = control.actual_program_num;
+                MY_Process proc = control.processes_get(programNum - 1);
+                gfx.DrawString("Program " + programNum + ": " + (proc != null ? proc.program_name : "-"), bold, XBrushes.Black, Margin, y + 10);
                 y += 16;
                 if (proc != null)
                 {

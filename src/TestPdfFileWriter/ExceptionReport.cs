@@ -13,16 +13,16 @@ namespace TestPdfFileWriter
         public static string[] GetMessageAndStack(Exception Ex)
         {
             string stackTrace = Ex.StackTrace;
-            string[] collection = stackTrace.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] stackLines = stackTrace.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             List<string> list = new List<string>();
             list.Add(Ex.Message);
             Trace.Write(Ex.Message);
-            foreach (string str2 in collection)
+            foreach (string stackLine in stackLines)
             {
-                if (str2.Contains("PdfFileWriter"))
+                if (stackLine.Contains("PdfFileWriter"))
                 {
-                    list.Add(str2);
-                    Trace.Write(str2);
+                    list.Add(stackLine);
+                    Trace.Write(stackLine);
                 }
             }
             return list.ToArray();
