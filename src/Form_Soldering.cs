@@ -31,9 +31,7 @@ namespace garveRix
 
                 try
                 {
-                    string valasz = "";
-                    valasz = _uzenet_;
-                    string[] egyed = valasz.Split(' ');
+                    string[] egyed = _uzenet_.Split(' ');
                     // Bit 0x200000 marks test mode. While it is set the zone text is forced to
                     // "TEST" and the zone panel is hidden. The zone switch runs only outside test
                     // mode.
@@ -197,9 +195,9 @@ namespace garveRix
                                 // appended later by draw_process_temps through
                                 // soldering_save_path.
                                 DateTime dt = DateTime.Now;
-                                string str1 = "yyyy_MM_dd_HH_mm_ss";
-                                String arg2 = "a" + dt.ToString(str1);
-                                string save_path = settings.app_path + "User\\solderings\\" + arg2 + ".sdg";
+                                string name_format = "yyyy_MM_dd_HH_mm_ss";
+                                String file_name = "a" + dt.ToString(name_format);
+                                string save_path = settings.app_path + "User\\solderings\\" + file_name + ".sdg";
                                 soldering_save = new StreamWriter(save_path);
                                 soldering_save_path = save_path;
                                 soldering_save.Close();
@@ -550,7 +548,6 @@ namespace garveRix
                     }
                     catch (Exception ex)
                     {
-                        int x = 6;
                     }
             }
 
@@ -575,11 +572,11 @@ namespace garveRix
         /// Readings are shown only in the range 1..300 °C. Zero, negative or higher values are
         /// shown as "NC" (sensor not connected).
         /// </summary>
-        void write_process_temps(int t1, int t2, int t3)
+        void write_process_temps(int pcb_temp, int top_temp, int bot_temp)
         {
-            if (t1 <= 300 && t1>0)
+            if (pcb_temp <= 300 && pcb_temp>0)
             {
-                PCB_temp_label.Text = t1.ToString() + "°C";
+                PCB_temp_label.Text = pcb_temp.ToString() + "°C";
                
             }
             else
@@ -588,18 +585,18 @@ namespace garveRix
                     
             }
 
-            if (t2 <= 300 && t2 > 0)
+            if (top_temp <= 300 && top_temp > 0)
             {
-                TOP_temp_label.Text = t2.ToString() + "°C";
+                TOP_temp_label.Text = top_temp.ToString() + "°C";
             }
             else
             {
                 TOP_temp_label.Text = "NC";
             }
 
-            if (t3 <= 300 && t3 > 0)
+            if (bot_temp <= 300 && bot_temp > 0)
             {
-                BOT_temp_label.Text = t3.ToString() + "°C";
+                BOT_temp_label.Text = bot_temp.ToString() + "°C";
             }
             else
             {
@@ -614,28 +611,28 @@ namespace garveRix
         /// example: "125,183,190,176". The points are then converted to pixels and added to the
         /// three plotted lines.
         /// </summary>
-        void draw_process_temps(int t1, int t2, int t3)
+        void draw_process_temps(int pcb_temp, int top_temp, int bot_temp)
         {
             if (soldering_save_path != null)
             {
-                File.AppendAllText(soldering_save_path, process_timer + "," + t1 + "," + t2+","+ t3 +"\r\n");
+                File.AppendAllText(soldering_save_path, process_timer + "," + pcb_temp + "," + top_temp+","+ bot_temp +"\r\n");
             }
-            Point ZonePos = new Point(process_timer, t1);
-            Point ZonePos2 = new Point(process_timer, t2);
-            Point ZonePos3 = new Point(process_timer, t3);
+            Point pcb_point = new Point(process_timer, pcb_temp);
+            Point top_point = new Point(process_timer, top_temp);
+            Point bot_point = new Point(process_timer, bot_temp);
 
             int _xp, _yp;
             // Only the pixel lists are filled here. The real-value lists (PCB_line and the others)
             // are filled elsewhere.
-            dg2.translate_ctrlpt_real_to_px(ZonePos.X, ZonePos.Y, out _xp, out _yp);
-            Point p = new Point(_xp, _yp);
-            control_lines.PCB_line_px.Add(p);
-            dg2.translate_ctrlpt_real_to_px(ZonePos2.X, ZonePos2.Y, out _xp, out _yp);
-            Point p2 = new Point(_xp, _yp);
-            control_lines.top_line_px.Add(p2);
-            dg2.translate_ctrlpt_real_to_px(ZonePos3.X, ZonePos3.Y, out _xp, out _yp);
-            Point p3 = new Point(_xp, _yp);
-            control_lines.bot_line_px.Add(p3);
+            dg2.translate_ctrlpt_real_to_px(pcb_point.X, pcb_point.Y, out _xp, out _yp);
+            Point pcb_px = new Point(_xp, _yp);
+            control_lines.PCB_line_px.Add(pcb_px);
+            dg2.translate_ctrlpt_real_to_px(top_point.X, top_point.Y, out _xp, out _yp);
+            Point top_px = new Point(_xp, _yp);
+            control_lines.top_line_px.Add(top_px);
+            dg2.translate_ctrlpt_real_to_px(bot_point.X, bot_point.Y, out _xp, out _yp);
+            Point bot_px = new Point(_xp, _yp);
+            control_lines.bot_line_px.Add(bot_px);
             // The first plotted point makes the measuring lines visible.
             if (control_lines.PCB_line_px.Count == 1)
             {
@@ -736,9 +733,9 @@ namespace garveRix
                     control.is_process = false;
                     enable_buttons();
                     process_timer = 0;
-                    string str = "#3sO " + control.crc_class.get_crc("#3sO") + "\r\n";
+                    string stop_command = "#3sO " + control.crc_class.get_crc("#3sO") + "\r\n";
 
-                    SerialHelper.serial_send(this.usb, str);
+                    SerialHelper.serial_send(this.usb, stop_command);
                     Thread.Sleep(1000);
                     process_timer = 0;
                     control.is_process = false;
@@ -1142,23 +1139,23 @@ namespace garveRix
             if (control.is_process && control.serial_access)
             {
                 
-                string sec;
-                string min;
+                string minutes;
+                string seconds;
                 // Process time is shown as minutes : seconds, padded to two digits. For example,
                 // 125 gives "02 : 05".
                 if (process_timer > 0)
                 {
-                    sec = (process_timer / 60).ToString();
-                    if(sec.Length == 1)
+                    minutes = (process_timer / 60).ToString();
+                    if(minutes.Length == 1)
                     {
-                        sec = '0' + sec;
+                        minutes = '0' + minutes;
                     }
-                    min = (process_timer % 60).ToString();
-                    if (min.Length == 1)
+                    seconds = (process_timer % 60).ToString();
+                    if (seconds.Length == 1)
                     {
-                        min = '0' + min;
+                        seconds = '0' + seconds;
                     }
-                    label22.Text = sec + " : " + min;
+                    label22.Text = minutes + " : " + seconds;
                 }
                 else
                 {
