@@ -239,15 +239,15 @@ namespace garveRix
                 string tomb = "";
                 // One is taken from the parsed seconds. The text box is then given the normalised
                 // form the parser returns through tomb.
-                dg2.time = (int)(dg2.time_to_sec(input, out tomb)) - 1;
+                dg2.time = dg2.time_to_sec(input, out tomb) - 1;
                 maskedTextBox_measure.Text = tomb;
 
                 int px_x;
                 int px_y;
-                dg2.translate_ctrlpt_real_to_px((int)control_lines.real_measure1.X, (int)control_lines.real_measure1.Y, out px_x, out px_y);
+                dg2.translate_ctrlpt_real_to_px(control_lines.real_measure1.X, control_lines.real_measure1.Y, out px_x, out px_y);
                 control_lines.px_measure1 = new Point(px_x, px_y);
 
-                dg2.translate_ctrlpt_real_to_px((int)control_lines.real_measure2.X, (int)control_lines.real_measure2.Y, out px_x, out px_y);
+                dg2.translate_ctrlpt_real_to_px(control_lines.real_measure2.X, control_lines.real_measure2.Y, out px_x, out px_y);
                 control_lines.px_measure2 = new Point(px_x, px_y);
 
                 control_lines.control_line1 = control_lines.px_measure1.X;
@@ -404,13 +404,13 @@ namespace garveRix
             int counter = 0;
             for (int i = 0; i < (control_lines.PCB_line.Count);)
             {
-                if ((decimal)control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
+                if (control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
                 {
                     int begin = control_lines.PCB_line[i].X;
 
                     // The bound check must come first, or the Y lookup would run past the end when
                     // the run of points reaches the last one.
-                    while ((i < control_lines.PCB_line.Count) && (decimal)control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
+                    while ((i < control_lines.PCB_line.Count) && control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
                     {
                         i++;
                     }
@@ -436,10 +436,10 @@ namespace garveRix
                 int counter = 0;
                 for (int i = 0; i < (control_lines.PCB_line.Count);)
                 {
-                    if ((decimal)control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
+                    if (control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
                     {
                         int begin = control_lines.PCB_line[i].X;
-                        while ((i < control_lines.PCB_line.Count) && (decimal)control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
+                        while ((i < control_lines.PCB_line.Count) && control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
                         {
                             i++;
                         }
@@ -480,11 +480,11 @@ private void get_test_report()
         {
             try
             {
-                ArticleExample ex = new ArticleExample();
+                ArticleExample report = new ArticleExample();
                 ReportData data = new ReportData(memGraphics2.memoryBitmap);
                 // The report is written to a fixed file name under the application path, so each
                 // new report replaces the one before.
-                ex.Test_report(false, settings.app_path + "Melvebex zalviRia V4 process report.pdf", data, _uzenet_);
+                report.Test_report(false, settings.app_path + "Melvebex zalviRia V4 process report.pdf", data, _uzenet_);
             }
             catch (Exception ex)
             {
@@ -501,9 +501,9 @@ private void get_test_report()
         {
             try
             {
-                ArticleExample ex = new ArticleExample();
+                ArticleExample report = new ArticleExample();
                 ReportData data = new ReportData(memGraphics2.memoryBitmap);
-                ex.Process_report(false, settings.app_path + "Melvebex zalviRia V4 process report.pdf", data);
+                report.Process_report(false, settings.app_path + "Melvebex zalviRia V4 process report.pdf", data);
             }
             catch (Exception ex)
             {
@@ -534,10 +534,10 @@ private void get_test_report()
             int counter = 0;
             for (int i = 0; i < (control_lines.PCB_line.Count);)
             {
-                if ((decimal)control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
+                if (control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
                 {
                     int begin = control_lines.PCB_line[i].X;
-                    while ((i < control_lines.PCB_line.Count) && (decimal)control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
+                    while ((i < control_lines.PCB_line.Count) && control_lines.PCB_line[i].Y > numericUpDown_temp.Value)
                     {
                         i++;
                     }
@@ -557,14 +557,14 @@ private void get_test_report()
             pb2.Refresh();
             string input = maskedTextBox_measure.Text;
             string tomb = "";
-            dg2.time = (int)(dg2.time_to_sec(input, out tomb)) - 1;
+            dg2.time = dg2.time_to_sec(input, out tomb) - 1;
             maskedTextBox_measure.Text = tomb;
 
             int px_x;
             int px_y;
-            dg2.translate_ctrlpt_real_to_px((int)control_lines.real_measure1.X, (int)control_lines.real_measure1.Y, out px_x, out px_y);
+            dg2.translate_ctrlpt_real_to_px(control_lines.real_measure1.X, control_lines.real_measure1.Y, out px_x, out px_y);
             control_lines.px_measure1 = new Point(px_x, px_y);
-            dg2.translate_ctrlpt_real_to_px((int)control_lines.real_measure2.X, (int)control_lines.real_measure2.Y, out px_x, out px_y);
+            dg2.translate_ctrlpt_real_to_px(control_lines.real_measure2.X, control_lines.real_measure2.Y, out px_x, out px_y);
             control_lines.px_measure2 = new Point(px_x, px_y);
 
             control_lines.control_line1 = control_lines.px_measure1.X;
