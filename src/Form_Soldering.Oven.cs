@@ -234,10 +234,10 @@ namespace garveRix
                 {
                     continue;
                 }
-                int t = int.Parse(tomb[0]);
-                pcb.Add(new Point(t, int.Parse(tomb[1])));
-                top.Add(new Point(t, int.Parse(tomb[2])));
-                bot.Add(new Point(t, int.Parse(tomb[3])));
+                int time = int.Parse(tomb[0]);
+                pcb.Add(new Point(time, int.Parse(tomb[1])));
+                top.Add(new Point(time, int.Parse(tomb[2])));
+                bot.Add(new Point(time, int.Parse(tomb[3])));
             }
         }
 
@@ -332,11 +332,11 @@ namespace garveRix
         }
 
         /// <summary>
-        /// Shows program i (zero based) in the program panel.
+        /// Shows program program_index (zero based) in the program panel.
         /// </summary>
-        void write_form(int i)
+        void write_form(int program_index)
         {
-            MY_Process proc = control.processes_get(i);
+            MY_Process proc = control.processes_get(program_index);
             if (proc == null)
             {
                 return;
@@ -434,9 +434,9 @@ namespace garveRix
             open_button.Enabled = false;
         }
 
-        string get_procnames(int i)
+        string get_procnames(int program_index)
         {
-            MY_Process proc = control.processes_get(i);
+            MY_Process proc = control.processes_get(program_index);
             return proc == null ? "" : proc.program_name;
         }
 
