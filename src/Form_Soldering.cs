@@ -354,13 +354,13 @@ namespace garveRix
                     // Field [6] is the question number sent by the oven. It is stored in
                     // control.question as an int, so a non-numeric value throws and the whole
                     // update is abandoned.
-                    string ajto = egyed[6];
+                    string question_num = egyed[6];
                     string kerdes = egyed[7];
-                    control.question = Int32.Parse(ajto);
+                    control.question = Int32.Parse(question_num);
 
-                    if (ajto != "0")
+                    if (question_num != "0")
                     {
-                        switch (ajto)
+                        switch (question_num)
                         {
                             case "1":
                                 // A dialog is opened only when field [7] is "0". If the same
