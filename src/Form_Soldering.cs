@@ -157,7 +157,7 @@ namespace garveRix
                     // join the run in progress.
                     if (control.serial_access && label23.Text != "Connected")
                     {
-                        if (!((control.status & 0x00000001) != 0x00000001))
+                        if ((control.status & 0x00000001) == 0x00000001)
                         {
                             control.fuggvenyek[10] = new settings.feldolgoz(receive_blank_points);
                             get_blank_points();
@@ -169,7 +169,6 @@ namespace garveRix
                     if ((control.status & 0x00000001) != 0)//process running
                     {
                         control.is_process = true;
-                        disable_buttons();
                         disable_buttons();
                         // A new log file and a cleared plot are prepared only when the previous
                         // state was Ready or Preprocess running. After that, oven_status becomes
