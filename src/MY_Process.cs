@@ -345,16 +345,16 @@ namespace garveRix
         /// Left-pads to four characters with zeros, e.g. "1F" -&gt; "001F". Longer strings pass
         /// unchanged, so hex values must stay at or below FFFF to fill a four-digit field.
         /// </summary>
-        public string set_2byte(string x)
+        public string set_2byte(string hex)
         {
-            if (x.Length == 4) return x;
+            if (hex.Length == 4) return hex;
             else
             {
-                for (int i = 4 - x.Length; i > 0; i--)
+                for (int i = 4 - hex.Length; i > 0; i--)
                 {
-                    x = '0' + x;
+                    hex = '0' + hex;
                 }
-                return x;
+                return hex;
             }
         }
 
@@ -363,18 +363,18 @@ namespace garveRix
         /// eight digits and keeps the low four, so -50 -&gt; "FFCE". A non-negative value must stay
         /// below 65536, because five to seven digits make the indexing below throw.
         /// </summary>
-        private string to_2byte(int num)
+        private string to_2byte(int value)
         {
-            string converted = num.ToString("X");
-            int l = converted.Length;
-            if (l < 4)
+            string converted = value.ToString("X");
+            int length = converted.Length;
+            if (length < 4)
             {
-                for (int i = 0; i < 4 - l; i++)
+                for (int i = 0; i < 4 - length; i++)
                 {
                     converted = "0" + converted;
                 }
             }
-            if (l > 4)
+            if (length > 4)
             {
                 char[] converted_char = converted.ToCharArray();
                 converted = "";
@@ -588,11 +588,11 @@ namespace garveRix
             // program that fails the range check is neither sent nor started.
             if (!this.sync_dataprepare()) return;
             string send = "#3sC ";
-            string send_append = "";            
+            string crc = "";            
             // actual_program_num is one-based, so the command takes the slot number less one.
             send = send + (control.actual_program_num-1)+"    1";            
-            send_append = control.crc_class.get_crc(send);
-            send =send + " " + send_append + "\r\n";
+            crc = control.crc_class.get_crc(send);
+            send =send + " " + crc + "\r\n";
             control.feladat_lista.Add(send);
             control.feladat_lista_szamlalo = 1;
             SerialHelper.serial_send(usb, control.feladat_lista[0]); // first element
@@ -603,50 +603,50 @@ namespace garveRix
 
 
         /// <summary>
-        /// Builds a fresh process and stores it in slot num through control.processes_set; this
-        /// instance is not changed. The name is one-based: num 0 gives "Default1".
+        /// Builds a fresh process and stores it in slot_num through control.processes_set; this
+        /// instance is not changed. The name is one-based: slot_num 0 gives "Default1".
         /// </summary>
-        public void set_default(int num)
+        public void set_default(int slot_num)
         {
-            MY_Process x = new MY_Process();
-            x.self_num = num;
-            x.program_name = "Default" + (num+1);                    
-            x.preheat1_time = 5;
-            x.preheat1_temp = 150;           
-            x.preheat1_name = "";
-            x.preheat2_time = 5;
-            x.preheat2_temp = 200;
-            x.preheat2_name = "";
-            x.preheat3_time = 5;
-            x.preheat3_temp = 210;
-            x.preheat3_name = "";
-            x.solder_time = 20;
-            x.solder_name = "";
-            x.solder_temp = 240;
-            x.is_hood = true;
+            MY_Process defaults = new MY_Process();
+            defaults.self_num = slot_num;
+            defaults.program_name = "Default" + (slot_num+1);                    
+            defaults.preheat1_time = 5;
+            defaults.preheat1_temp = 150;           
+            defaults.preheat1_name = "";
+            defaults.preheat2_time = 5;
+            defaults.preheat2_temp = 200;
+            defaults.preheat2_name = "";
+            defaults.preheat3_time = 5;
+            defaults.preheat3_temp = 210;
+            defaults.preheat3_name = "";
+            defaults.solder_time = 20;
+            defaults.solder_name = "";
+            defaults.solder_temp = 240;
+            defaults.is_hood = true;
             // These values differ from the field initializers (door 180 vs 185, follow on vs off),
             // so a new MY_Process() is not a default profile.
-            x.dooropen_temp = 180;
-            x.set_bot_temp = 150;
-            x.follow_temp = 0;
-            x.set_follow = true;
-            x.is_temp_corr = false;
-            x.temp_corr_value = 0;
-            x.temp_corr_at = 235;
-            x.colour = 0;
-            x.pcb_size = 1;
-            x.pcb_layers = 2;
-            x.pcb_thickness = 2;
-            x.copper_count = 2;
-            x.pcb_type = 1;
+            defaults.dooropen_temp = 180;
+            defaults.set_bot_temp = 150;
+            defaults.follow_temp = 0;
+            defaults.set_follow = true;
+            defaults.is_temp_corr = false;
+            defaults.temp_corr_value = 0;
+            defaults.temp_corr_at = 235;
+            defaults.colour = 0;
+            defaults.pcb_size = 1;
+            defaults.pcb_layers = 2;
+            defaults.pcb_thickness = 2;
+            defaults.copper_count = 2;
+            defaults.pcb_type = 1;
             // pcb_size is assigned twice, and this later 2 is the value kept.
-            x.pcb_size = 2;
-            x.PCB_sensor_only_mes = false;
-            x.is_preheat1 = true;
-            x.is_preheat2 = true;
-            x.is_preheat3 = true;
-            x.is_heatup_condition = false;            
-            control.processes_set(num, x);
+            defaults.pcb_size = 2;
+            defaults.PCB_sensor_only_mes = false;
+            defaults.is_preheat1 = true;
+            defaults.is_preheat2 = true;
+            defaults.is_preheat3 = true;
+            defaults.is_heatup_condition = false;            
+            control.processes_set(slot_num, defaults);
         }
 
         #endregion
