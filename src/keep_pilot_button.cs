@@ -81,20 +81,20 @@ namespace garveRix
                 // at the start of its hold and one at its end.
                 int i = 0;
                 process.ctrlpts.Clear();
-                process.ctrlpts.Add(new Point(0, (int)80));
+                process.ctrlpts.Add(new Point(0, 80));
                 // Each stage starts one time unit after the previous one ends. With preheat1_time
                 // 60, the first three points are (0,80), (1,t1), (61,t1), then (62,t2).
-                process.ctrlpts.Add(new Point(1, (int)process.preheat1_temp));
-                process.ctrlpts.Add(new Point(1 + process.preheat1_time, (int)process.preheat1_temp));
-                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1, (int)process.preheat2_temp));
-                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time, (int)process.preheat2_temp));
-                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time + 1, (int)process.preheat3_temp));
-                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time + 1 + process.preheat3_time, (int)process.preheat3_temp));
-                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time + 1 + process.preheat3_time + 1, (int)process.solder_temp));
-                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time + 1 + process.preheat3_time + 1 + process.solder_time, (int)process.solder_temp));
+                process.ctrlpts.Add(new Point(1, process.preheat1_temp));
+                process.ctrlpts.Add(new Point(1 + process.preheat1_time, process.preheat1_temp));
+                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1, process.preheat2_temp));
+                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time, process.preheat2_temp));
+                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time + 1, process.preheat3_temp));
+                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time + 1 + process.preheat3_time, process.preheat3_temp));
+                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time + 1 + process.preheat3_time + 1, process.solder_temp));
+                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time + 1 + process.preheat3_time + 1 + process.solder_time, process.solder_temp));
                 // The final point drops to dooropen_temp one unit after the solder hold ends,
                 // giving ten points in all.
-                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time + 1 + process.preheat3_time + 1 + process.solder_time + 1, (int)process.dooropen_temp));
+                process.ctrlpts.Add(new Point(1 + process.preheat1_time + 1 + process.preheat2_time + 1 + process.preheat3_time + 1 + process.solder_time + 1, process.dooropen_temp));
                 
                 command = "#3sP 34  " + advanced_settings.P_value.ToString("X");
                 command += " " + control.crc_class.get_crc(command) + "\r\n";
@@ -207,25 +207,25 @@ namespace garveRix
                 i++;
                 // Bits are built from preheat3 down to preheat1, so preheat1 is the lowest bit:
                 // only 1 and 2 enabled gives "011", value 3.
-                string temp = "";
+                string preheat_bits = "";
                 if (process.is_preheat3)
-                    temp += "1";
+                    preheat_bits += "1";
                 else
-                    temp += "0";
+                    preheat_bits += "0";
                 if (process.is_preheat2)
-                    temp += "1";
+                    preheat_bits += "1";
                 else
-                    temp += "0";
+                    preheat_bits += "0";
                 if (process.is_preheat1)
-                    temp += "1";
+                    preheat_bits += "1";
                 else
-                    temp += "0";
+                    preheat_bits += "0";
 
-                int integer_value = Convert.ToInt32(temp, 2);
+                int preheat_mask = Convert.ToInt32(preheat_bits, 2);
 
                 // This value is written in decimal; with three bits it is 0..7, the same in hex
                 // and decimal.
-                command = "#3sD " + process.self_num + " J " + integer_value;
+                command = "#3sD " + process.self_num + " J " + preheat_mask;
                 control.feladat_lista.Add(command);
 
                 //HŰTÉS Ô=1
@@ -293,7 +293,7 @@ namespace garveRix
             string message = "";
             if (control.serial_access)
             {
-                bool first_check, second_check;
+                bool range_error, logical_error;
                 DialogResult dialogResult = MessageBox.Show("Profile " + proc_num + ". sync PC->Reflow\r\nIf you have a saved reference profile in the oven for this process, you won't use it anymore.\r\nWould you let to overwrite it?", "Information", MessageBoxButtons.YesNo);
                 if (dialogResult == DialogResult.Yes)
                 {
@@ -304,7 +304,7 @@ namespace garveRix
                     // Works on a clone, so building the control points does not change the stored
                     // process.
                     MY_Process process = control.processes_get(proc_num).clone();
-                    if (process.range_error_check(ref message, out first_check, out second_check))
+                    if (process.range_error_check(ref message, out range_error, out logical_error))
                     {
                         sync_data(process);
                     }
