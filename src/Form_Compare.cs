@@ -79,8 +79,7 @@ namespace garveRix
         /// </summary>
         public void feladat_lista_valaszD(string _uzenet_)
         {
-            string ret_uzenet = _uzenet_;
-            if ((ret_uzenet[5] == '+') && (control.feladat_lista.Count > control.feladat_lista_szamlalo))
+            if ((_uzenet_[5] == '+') && (control.feladat_lista.Count > control.feladat_lista_szamlalo))
             {
                 SerialHelper.serial_send(control.usb, control.feladat_lista[control.feladat_lista_szamlalo]);
                 control.feladat_lista_szamlalo++;
@@ -90,22 +89,22 @@ namespace garveRix
                     MessageBox.Show("Sync ready");
                     // The index is a single digit at position 7, so only indexes 0 to 9 can be
                     // read.
-                    int i = int.Parse(ret_uzenet[7].ToString());
+                    int profile_num = int.Parse(_uzenet_[7].ToString());
                     // The oven column is filled from the PC column without reading the oven again.
-                    control.profiles[i].value_table.BackColor = System.Drawing.Color.Green;
-                    control.profiles[i].preheat1_oven_temp_label.Text = control.profiles[i].preheat1_pilot_temp_label.Text;
-                    control.profiles[i].preheat2_oven_temp_label.Text = control.profiles[i].preheat2_pilot_temp_label.Text; ;
-                    control.profiles[i].preheat3_oven_temp_label.Text = control.profiles[i].preheat3_pilot_temp_label.Text; ;
-                    control.profiles[i].reflow_oven_temp_label.Text = control.profiles[i].reflow_pilot_temp_label.Text; ;
-                    control.profiles[i].preheat1_oven_time_label.Text = control.profiles[i].preheat1_pilot_time_label.Text; ;
-                    control.profiles[i].preheat2_oven_time_label.Text = control.profiles[i].preheat2_pilot_time_label.Text; ;
-                    control.profiles[i].preheat3_oven_time_label.Text = control.profiles[i].preheat3_pilot_time_label.Text; ;
-                    control.profiles[i].reflow_oven_time_label.Text = control.profiles[i].reflow_pilot_time_label.Text; ;
-                    control.profiles[i].hood_oven_label.Text = control.profiles[i].hood_pilot_label.Text; ;
-                    control.profiles[i].dooropen_oven_label.Text = control.profiles[i].dooropen_pilot_label.Text; ;
-                    control.profiles[i].bottomheat_oven_label.Text = control.profiles[i].bottomheat_pilot_label.Text; ;
-                    control.profiles[i].tempcorr_oven_label.Text = control.profiles[i].tempcorr_pilot_label.Text; ;
-                    control.profiles[i].trampup_oven_label.Text = control.profiles[i].trampup_pilot_label.Text; ;
+                    control.profiles[profile_num].value_table.BackColor = System.Drawing.Color.Green;
+                    control.profiles[profile_num].preheat1_oven_temp_label.Text = control.profiles[profile_num].preheat1_pilot_temp_label.Text;
+                    control.profiles[profile_num].preheat2_oven_temp_label.Text = control.profiles[profile_num].preheat2_pilot_temp_label.Text; ;
+                    control.profiles[profile_num].preheat3_oven_temp_label.Text = control.profiles[profile_num].preheat3_pilot_temp_label.Text; ;
+                    control.profiles[profile_num].reflow_oven_temp_label.Text = control.profiles[profile_num].reflow_pilot_temp_label.Text; ;
+                    control.profiles[profile_num].preheat1_oven_time_label.Text = control.profiles[profile_num].preheat1_pilot_time_label.Text; ;
+                    control.profiles[profile_num].preheat2_oven_time_label.Text = control.profiles[profile_num].preheat2_pilot_time_label.Text; ;
+                    control.profiles[profile_num].preheat3_oven_time_label.Text = control.profiles[profile_num].preheat3_pilot_time_label.Text; ;
+                    control.profiles[profile_num].reflow_oven_time_label.Text = control.profiles[profile_num].reflow_pilot_time_label.Text; ;
+                    control.profiles[profile_num].hood_oven_label.Text = control.profiles[profile_num].hood_pilot_label.Text; ;
+                    control.profiles[profile_num].dooropen_oven_label.Text = control.profiles[profile_num].dooropen_pilot_label.Text; ;
+                    control.profiles[profile_num].bottomheat_oven_label.Text = control.profiles[profile_num].bottomheat_pilot_label.Text; ;
+                    control.profiles[profile_num].tempcorr_oven_label.Text = control.profiles[profile_num].tempcorr_pilot_label.Text; ;
+                    control.profiles[profile_num].trampup_oven_label.Text = control.profiles[profile_num].trampup_pilot_label.Text; ;
                     settings.ask_timer = true;
                 }
 
@@ -131,60 +130,60 @@ namespace garveRix
                 try
                 {
 
-                    string message1 = "";
+                    string command = "";
                     for (int i = 0; i < 16; i++)
                     {
-                        message1 = "#3gK " + program_num;
+                        command = "#3gK " + program_num;
                         // The index is written in hex (0 to 9, then A to F) to match the cases in
                         // receive_program_forstart. The checksum is computed over "#3gK n" only,
-                        // because message1 still holds that text when get_crc is evaluated.
-                        message1 = message1 + " " + i.ToString("X") + " " + control.crc_class.get_crc(message1) + "\r\n";
-                        control.feladat_lista.Add(message1);
+                        // because command still holds that text when get_crc is evaluated.
+                        command = command + " " + i.ToString("X") + " " + control.crc_class.get_crc(command) + "\r\n";
+                        control.feladat_lista.Add(command);
                     }
 
 
 
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " G " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
+                    command = "#3gK " + program_num;
+                    command = command + " G " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
 
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " H " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
+                    command = "#3gK " + program_num;
+                    command = command + " H " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
 
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " I " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
+                    command = "#3gK " + program_num;
+                    command = command + " I " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
 
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " J " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " K " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " L " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " M " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " N " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " O " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
+                    command = "#3gK " + program_num;
+                    command = command + " J " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
+                    command = "#3gK " + program_num;
+                    command = command + " K " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
+                    command = "#3gK " + program_num;
+                    command = command + " L " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
+                    command = "#3gK " + program_num;
+                    command = command + " M " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
+                    command = "#3gK " + program_num;
+                    command = command + " N " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
+                    command = "#3gK " + program_num;
+                    command = command + " O " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
 
 
 
                     // Q is queued before P so that its reply is stored before P finishes the
                     // profile.
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " Q " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
-                    message1 = "#3gK " + program_num;
-                    message1 = message1 + " P " + control.crc_class.get_crc(message1) + "\r\n";
-                    control.feladat_lista.Add(message1);
+                    command = "#3gK " + program_num;
+                    command = command + " Q " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
+                    command = "#3gK " + program_num;
+                    command = command + " P " + control.crc_class.get_crc(command) + "\r\n";
+                    control.feladat_lista.Add(command);
                     control.feladat_lista_szamlalo=1;
                     SerialHelper.serial_send(control.usb, control.feladat_lista[0]);
 
@@ -205,95 +204,94 @@ namespace garveRix
         }
 
         /// <summary>
-        /// A reply splits on spaces into a header (t[0]), a profile index (t[2]), a field code
-        /// (t[3]) and hex values (t[4], t[5]). t[2] is parsed before the header is checked, so a
+        /// A reply splits on spaces into a header (msg_word[0]), a profile index (msg_word[2]), a field code
+        /// (msg_word[3]) and hex values (msg_word[4], msg_word[5]). msg_word[2] is parsed before the header is checked, so a
         /// non-numeric index throws for any reply.
         /// </summary>
         private void receive_program_forstart(string _uzenet_)
         {
-            string szoba = _uzenet_;
-            string[] t = szoba.Split(' ');
-            string gg = t[3];
-            int i = int.Parse(t[2]);
+            string[] msg_word = _uzenet_.Split(' ');
+            string field_code = msg_word[3];
+            int profile_num = int.Parse(msg_word[2]);
             
-            if (t[0] == "@3")
+            if (msg_word[0] == "@3")
             {
-                switch (t[3])
+                switch (msg_word[3])
                 {
                     // Code 0 clears the control points, and codes 1 to 9 append to them, so they
-                    // must arrive in order after 0. X is t[4] in hex, and Y is t[5] in hex divided
+                    // must arrive in order after 0. X is msg_word[4] in hex, and Y is msg_word[5] in hex divided
                     // by 10 in integer arithmetic. Example: "0A" "0960" gives the point (10, 240).
                     case "0":
                         control.process_temporary.ctrlpts.Clear();
-                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(t[4],System.Globalization.NumberStyles.HexNumber), int.Parse(t[5], System.Globalization.NumberStyles.HexNumber) / 10));
+                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(msg_word[4],System.Globalization.NumberStyles.HexNumber), int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber) / 10));
                         break;
                     case "1":
-                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(t[4], System.Globalization.NumberStyles.HexNumber), int.Parse(t[5], System.Globalization.NumberStyles.HexNumber) / 10));
+                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber), int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber) / 10));
                         break;
                     case "2":
-                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(t[4], System.Globalization.NumberStyles.HexNumber), int.Parse(t[5], System.Globalization.NumberStyles.HexNumber) / 10));
+                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber), int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber) / 10));
                         break;
                     case "3":
-                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(t[4], System.Globalization.NumberStyles.HexNumber), int.Parse(t[5], System.Globalization.NumberStyles.HexNumber) / 10));
+                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber), int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber) / 10));
                         break;
                     case "4":
-                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(t[4], System.Globalization.NumberStyles.HexNumber), int.Parse(t[5], System.Globalization.NumberStyles.HexNumber) / 10));
+                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber), int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber) / 10));
                         break;
                     case "5":
-                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(t[4], System.Globalization.NumberStyles.HexNumber), int.Parse(t[5], System.Globalization.NumberStyles.HexNumber) / 10));
+                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber), int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber) / 10));
                         break;
                     case "6":
-                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(t[4], System.Globalization.NumberStyles.HexNumber), int.Parse(t[5], System.Globalization.NumberStyles.HexNumber) / 10));
+                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber), int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber) / 10));
                         break;
                     case "7":
-                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(t[4], System.Globalization.NumberStyles.HexNumber), int.Parse(t[5], System.Globalization.NumberStyles.HexNumber) / 10));
+                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber), int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber) / 10));
                         break;
                     case "8":
-                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(t[4], System.Globalization.NumberStyles.HexNumber), int.Parse(t[5], System.Globalization.NumberStyles.HexNumber) / 10));
+                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber), int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber) / 10));
                         break;
                     case "9":
-                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(t[4], System.Globalization.NumberStyles.HexNumber), int.Parse(t[5], System.Globalization.NumberStyles.HexNumber) / 10));
+                        control.process_temporary.ctrlpts.Add(new Point(int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber), int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber) / 10));
                         break;
                     case "A":
-                        int temp1;
-                        temp1 = int.Parse(t[4], System.Globalization.NumberStyles.HexNumber);
+                        int bot_temp;
+                        bot_temp = int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber);
                         // Values above the threshold have 65536 subtracted, reading them as signed
                         // 16-bit. Example: FFF6 = 65526 becomes -10.
-                        if (temp1 > 62535)
+                        if (bot_temp > 62535)
                         {
-                            temp1 = temp1 - 65536;
+                            bot_temp = bot_temp - 65536;
 
                         }
                         // Zero or a negative value selects follow mode with that offset and fixes
                         // the bottom temperature at 150. A positive value is an absolute bottom
                         // temperature with follow mode off.
-                        if (temp1 <= 0)
+                        if (bot_temp <= 0)
                         {
-                            control.process_temporary.follow_temp = temp1;
+                            control.process_temporary.follow_temp = bot_temp;
                             control.process_temporary.set_follow = true;
                             control.process_temporary.set_bot_temp = 150;
                         }
                         else
                         {
-                            control.process_temporary.set_bot_temp = temp1;
+                            control.process_temporary.set_bot_temp = bot_temp;
                             control.process_temporary.set_follow = false;
                             control.process_temporary.follow_temp = 0;
                         }
                         break;
                     case "B":
 
-                        control.process_temporary.temp_corr_at = int.Parse(t[4], System.Globalization.NumberStyles.HexNumber);
+                        control.process_temporary.temp_corr_at = int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber);
                         break;
                     case "C":
 
-                        control.process_temporary.temp_corr_value = int.Parse(t[4], System.Globalization.NumberStyles.HexNumber);
+                        control.process_temporary.temp_corr_value = int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber);
                         break;
                     case "D":
 
                         
                         // Only the exact text "0001" counts as true, so "1" or "01" reads as
                         // false.
-                        if (t[4]== "0001")
+                        if (msg_word[4]== "0001")
                         {
                             control.process_temporary.is_temp_corr = true;
                         }
@@ -306,28 +304,28 @@ namespace garveRix
                         break;
                     case "E":
 
-                        control.process_temporary.colour = int.Parse(t[4], System.Globalization.NumberStyles.HexNumber);
+                        control.process_temporary.colour = int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber);
                         break;
                     case "F":
 
-                        control.process_temporary.pcb_size = int.Parse(t[4], System.Globalization.NumberStyles.HexNumber);
+                        control.process_temporary.pcb_size = int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber);
                         break;
                     case "G":
 
                         // Stored one lower than sent: 1 becomes 0.
-                        control.process_temporary.pcb_layers = int.Parse(t[4], System.Globalization.NumberStyles.HexNumber)-1;
+                        control.process_temporary.pcb_layers = int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber)-1;
                         break;
                     case "H":
 
-                        control.process_temporary.pcb_thickness = int.Parse(t[4], System.Globalization.NumberStyles.HexNumber);
+                        control.process_temporary.pcb_thickness = int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber);
                         break;
                     case "I":
 
-                        control.process_temporary.pcb_type = int.Parse(t[4], System.Globalization.NumberStyles.HexNumber);
+                        control.process_temporary.pcb_type = int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber);
                         break;
                     case "J":
 
-                        if (t[4]== "0001")
+                        if (msg_word[4]== "0001")
                         {
                             control.process_temporary.PCB_sensor_only_mes = true;
                         }
@@ -338,19 +336,19 @@ namespace garveRix
                         break;
                     case "K":
 
-                        control.process_temporary.pcb_size = int.Parse(t[4], System.Globalization.NumberStyles.HexNumber);
+                        control.process_temporary.pcb_size = int.Parse(msg_word[4], System.Globalization.NumberStyles.HexNumber);
                         break;
                     case "L":
 
                         // A name containing spaces is cut at the first space by the split above.
-                        control.process_temporary.program_name = t[4];                        
+                        control.process_temporary.program_name = msg_word[4];                        
                         break;
-                    // From M onward the value is read from t[5] instead of t[4].
+                    // From M onward the value is read from msg_word[5] instead of msg_word[4].
                     case "M":
                         // Bit mask: bit 2 is preheat1, bit 1 is preheat2 and bit 0 is preheat3.
                         // Example: 5 = 101b enables preheat1 and preheat3. Values outside 0 to 7
                         // leave the flags unchanged.
-                        switch (int.Parse(t[5], System.Globalization.NumberStyles.HexNumber))
+                        switch (int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber))
                         {
 
                             case 0:
@@ -399,10 +397,10 @@ namespace garveRix
                         break;
                     case "N":
 
-                        int k;
-                        k = int.Parse(t[5], System.Globalization.NumberStyles.HexNumber);
+                        int hood_value;
+                        hood_value = int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber);
                         // Only exactly 1 enables the hood.
-                        if (k == 1)
+                        if (hood_value == 1)
                         {
                             control.process_temporary.is_hood = true;
                            
@@ -415,13 +413,13 @@ namespace garveRix
                         break;
                     case "O":
 
-                        control.process_temporary.copper_count = int.Parse(t[5], System.Globalization.NumberStyles.HexNumber);
+                        control.process_temporary.copper_count = int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber);
                         break;
                     case "P":
 
-                        int l;
-                        l = int.Parse(t[5], System.Globalization.NumberStyles.HexNumber);
-                        if (l == 1)
+                        int heatup_value;
+                        heatup_value = int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber);
+                        if (heatup_value == 1)
                         {
                             control.process_temporary.is_heatup_condition = true;
                         }
@@ -462,23 +460,23 @@ namespace garveRix
                                 // entry is taken from clone().
                                 MY_Process temp_proc = control.process_temporary.clone();
                                 string tovabb = "";
-                                bool ogya;
+                                bool range_error;
                                 bool isjo;
                                 // A profile that fails the range check is not written to
                                 // oven_profiles.
-                                if (temp_proc.range_error_check(ref tovabb, out ogya, out isjo))
+                                if (temp_proc.range_error_check(ref tovabb, out range_error, out isjo))
                                 {
-                                temp_proc.self_num = i;
-                                control.oven_profiles[i] = temp_proc;
+                                temp_proc.self_num = profile_num;
+                                control.oven_profiles[profile_num] = temp_proc;
                     
-                                if (Compare(temp_proc, control.processes_get(i)))
+                                if (Compare(temp_proc, control.processes_get(profile_num)))
                                     {
-                                        control.processes_set(i, temp_proc);
+                                        control.processes_set(profile_num, temp_proc);
                                     }
                                 }
                                 else
                                 {
-                                    MessageBox.Show("Error in the " + t[2] + ". profile from the oven!");
+                                    MessageBox.Show("Error in the " + msg_word[2] + ". profile from the oven!");
                                 }
 
                             }
@@ -490,7 +488,7 @@ namespace garveRix
                     case "Q":
 
                         
-                        if (int.Parse(t[5], System.Globalization.NumberStyles.HexNumber)==1)
+                        if (int.Parse(msg_word[5], System.Globalization.NumberStyles.HexNumber)==1)
                         {
                             control.process_temporary.has_refproc = true;
                         }
@@ -507,31 +505,29 @@ namespace garveRix
                 }
                 // After each reply the next queued command is sent until the list is used up.
                 // Replies with index 9 or above send nothing.
-                string ggg;
-                if ((i < 9) && (control.feladat_lista.Count > control.feladat_lista_szamlalo))
+                if ((profile_num < 9) && (control.feladat_lista.Count > control.feladat_lista_szamlalo))
                 {
-                    ggg = control.feladat_lista[control.feladat_lista_szamlalo];
                     SerialHelper.serial_send(control.usb, control.feladat_lista[control.feladat_lista_szamlalo]);
                     control.feladat_lista_szamlalo++;
                 }
-                if ((i < 9) && (control.feladat_lista.Count == control.feladat_lista_szamlalo))
+                if ((profile_num < 9) && (control.feladat_lista.Count == control.feladat_lista_szamlalo))
                 {
 
 
                     // Only the P reply completes a profile. Indexes 0 to 7 continue with the next
                     // profile, and index 8 builds the comparison view.
-                    if (gg == "P")
+                    if (field_code == "P")
                     {
-                        if (i < 8)
+                        if (profile_num < 8)
                         {
 
-                            i++;
-                            ask_profile_from_oven(i);
+                            profile_num++;
+                            ask_profile_from_oven(profile_num);
                         }
                         else
                         {
                             
-                            if ((i == 8) && (control.feladat_lista_szamlalo== control.feladat_lista.Count))
+                            if ((profile_num == 8) && (control.feladat_lista_szamlalo== control.feladat_lista.Count))
                             {
                                 
                                 // One Profile_unit per slot pairs the PC and oven versions. The
