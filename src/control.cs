@@ -37,14 +37,14 @@ namespace garveRix
         private static MY_Process[] predefined_processes = new MY_Process[9];
 
 
-        public static MY_Process processes_get(Int32 i)
+        public static MY_Process processes_get(Int32 slot)
         {
-            return processes[i];
+            return processes[slot];
         } 
 
-        public static MY_Process predefined_process_get(Int32 i)
+        public static MY_Process predefined_process_get(Int32 index)
         {
-            return predefined_processes[i];
+            return predefined_processes[index];
         }
 
         /// <summary>
@@ -52,14 +52,14 @@ namespace garveRix
         /// depend on it. A program that fails the check is not stored, and the slot keeps its
         /// previous content.
         /// </summary>
-        public static Boolean processes_set(Int32 i, MY_Process proc)
+        public static Boolean processes_set(Int32 slot, MY_Process proc)
         {
-            Boolean errorfill; Boolean istimerchanged;
+            Boolean range_error; Boolean logical_error;
             String err = "";
-            proc.self_num = i;
-            if (proc.range_error_check(ref err, out errorfill, out istimerchanged))
+            proc.self_num = slot;
+            if (proc.range_error_check(ref err, out range_error, out logical_error))
             {
-                processes[i] = proc;
+                processes[slot] = proc;
                 return true;
             }
             else
@@ -123,7 +123,7 @@ namespace garveRix
 
         public static int panel_time = 0;
 
-        public static int dry_time = 0x3840;
+        public static int dry_time = 14400;
         public static int dry_temp = 105;
 
         public static int status = 0;
@@ -134,8 +134,7 @@ namespace garveRix
         /// </summary>
         public static void feladat_lista_valasz(String _uzenet_)
         {
-            String uzenet = _uzenet_;
-            if ((uzenet[5] == '+') && (feladat_lista.Count > feladat_lista_szamlalo))
+            if ((_uzenet_[5] == '+') && (feladat_lista.Count > feladat_lista_szamlalo))
             {
                 // Sends the next queued item and moves the counter past it. The "Sync ready"
                 // message appears only on the reply that follows the send of the final item.
@@ -163,12 +162,11 @@ namespace garveRix
         {
             if (serial_access)
             {
-                String uzenet = _uzenet_;
-                String[] msg_word = uzenet.Split(' ');
+                String[] msg_word = _uzenet_.Split(' ');
                 // Throws FormatException if the third word is not a decimal number, and
                 // IndexOutOfRangeException if there are fewer than three words. Neither is inside
                 // the try block.
-                Int32 proc_count = Int32.Parse(msg_word[2]);
+                Int32 proc_num = Int32.Parse(msg_word[2]);
 
                 // Turns off the periodic status polling so it does not mix its traffic with the
                 // field requests while the queue is being built.
@@ -182,46 +180,46 @@ namespace garveRix
                     // to 9 are the ten curve control points and A to F are the scalar settings.
                     for (int i = 0; i < 16; i++)
                     {
-                        uzi = "#3gF " + proc_count;
+                        uzi = "#3gF " + proc_num;
                         uzi += " " + i.ToString("X") + " " + crc_class.get_crc(uzi) + "\r\n";
                         // The CRC is computed over the text built so far, which includes the field
                         // code but not the CRC itself or the line ending.
                         feladat_lista.Add(uzi);
                     }
 
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " G " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " H " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " I " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " J " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " K " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " L " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " M " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " N " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " O " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
@@ -229,11 +227,11 @@ namespace garveRix
                     // deriving the times and temperatures from the control points and then cloning
                     // and saving the program. Every other field, has_refproc included, has to
                     // arrive before that.
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " Q " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
-                    uzi = "#3gF " + proc_count;
+                    uzi = "#3gF " + proc_num;
                     uzi += " P " + crc_class.get_crc(uzi) + "\r\n";
                     feladat_lista.Add(uzi);
 
@@ -259,11 +257,10 @@ namespace garveRix
             // Polling is switched back on before parsing, so it stays on even if a parse below
             // throws.
             settings.ask_timer = true;
-            String uzenet = _uzenet_;
-            String[] msg_word = uzenet.Split(' ');
+            String[] msg_word = _uzenet_.Split(' ');
             // The slot number is parsed before the "@3" check, so a malformed reply of any kind
             // can throw here.
-            Int32 proc_count = Int32.Parse(msg_word[2]);
+            Int32 proc_num = Int32.Parse(msg_word[2]);
             if (msg_word[0] == "@3")
             {
                 switch (msg_word[3])
@@ -534,15 +531,15 @@ namespace garveRix
                                 // A clone is stored so that the next transfer, which reuses
                                 // process_temporary, does not overwrite the saved program.
                                 MY_Process proc = process_temporary.clone();
-                                // proc_count indexes the ten-slot processes array, so a slot
+                                // proc_num indexes the ten-slot processes array, so a slot
                                 // number above 9 throws instead of returning false.
-                                if (!control.processes_set(proc_count, proc))
+                                if (!control.processes_set(proc_num, proc))
                                 {
                                     MessageBox.Show("Error in received data");
                                 }
                                 else
                                 {
-                                    proc.save_ctrlpts(proc_count);
+                                    proc.save_ctrlpts(proc_num);
                                     MessageBox.Show("Sync ready!");
                                 }
                             }
@@ -762,12 +759,12 @@ namespace garveRix
             // Every predefined program shares these hood, door-open and correction settings. They
             // all use follow mode with a zero offset, so the 150 bottom temperature is a stored
             // value rather than an active setpoint.
-            Int32 hood_temp = 150;
+            Int32 bot_temp = 150;
             Int32 dooropen_temp = 185;
 
             FR4_2_8.is_hood = true;
             FR4_2_8.dooropen_temp = dooropen_temp;
-            FR4_2_8.set_bot_temp = hood_temp;
+            FR4_2_8.set_bot_temp = bot_temp;
             FR4_2_8.follow_temp = 0;
             FR4_2_8.set_follow = true;
             FR4_2_8.temp_corr_value = 0;
@@ -777,7 +774,7 @@ namespace garveRix
 
             FR4_2.is_hood = true;
             FR4_2.dooropen_temp = dooropen_temp;
-            FR4_2.set_bot_temp = hood_temp;
+            FR4_2.set_bot_temp = bot_temp;
             FR4_2.follow_temp = 0;
             FR4_2.set_follow = true;
             FR4_2.temp_corr_value = 0;
@@ -787,7 +784,7 @@ namespace garveRix
 
             FR4_G.is_hood = true;
             FR4_G.dooropen_temp = dooropen_temp;
-            FR4_G.set_bot_temp = hood_temp;
+            FR4_G.set_bot_temp = bot_temp;
             FR4_G.follow_temp = 0;
             FR4_G.set_follow = true;
             FR4_G.temp_corr_value = 0;
@@ -797,7 +794,7 @@ namespace garveRix
 
             ALU_W_M.is_hood = true;
             ALU_W_M.dooropen_temp = dooropen_temp;
-            ALU_W_M.set_bot_temp = hood_temp;
+            ALU_W_M.set_bot_temp = bot_temp;
             ALU_W_M.follow_temp = 0;
             ALU_W_M.set_follow = true;
             ALU_W_M.temp_corr_value = 0;
@@ -807,7 +804,7 @@ namespace garveRix
 
             ALU_B_M.is_hood = true;
             ALU_B_M.dooropen_temp = dooropen_temp;
-            ALU_B_M.set_bot_temp = hood_temp;
+            ALU_B_M.set_bot_temp = bot_temp;
             ALU_B_M.follow_temp = 0;
             ALU_B_M.set_follow = true;
             ALU_B_M.temp_corr_value = 0;
@@ -817,7 +814,7 @@ namespace garveRix
 
             ALU_W_L.is_hood = true;
             ALU_W_L.dooropen_temp = dooropen_temp;
-            ALU_W_L.set_bot_temp = hood_temp;
+            ALU_W_L.set_bot_temp = bot_temp;
             ALU_W_L.follow_temp = 0;
             ALU_W_L.set_follow = true;
             ALU_W_L.temp_corr_value = 0;
@@ -827,7 +824,7 @@ namespace garveRix
 
             ALU_B_L.is_hood = true;
             ALU_B_L.dooropen_temp = dooropen_temp;
-            ALU_B_L.set_bot_temp = hood_temp;
+            ALU_B_L.set_bot_temp = bot_temp;
             ALU_B_L.follow_temp = 0;
             ALU_B_L.set_follow = true;
             ALU_B_L.temp_corr_value = 0;
@@ -837,7 +834,7 @@ namespace garveRix
 
             RO_G_M.is_hood = true;
             RO_G_M.dooropen_temp = dooropen_temp;
-            RO_G_M.set_bot_temp = hood_temp;
+            RO_G_M.set_bot_temp = bot_temp;
             RO_G_M.follow_temp = 0;
             RO_G_M.set_follow = true;
             RO_G_M.temp_corr_value = 0;
@@ -847,7 +844,7 @@ namespace garveRix
 
             RO_G_L.is_hood = true;
             RO_G_L.dooropen_temp = dooropen_temp;
-            RO_G_L.set_bot_temp = hood_temp;
+            RO_G_L.set_bot_temp = bot_temp;
             RO_G_L.follow_temp = 0;
             RO_G_L.set_follow = true;
             RO_G_L.temp_corr_value = 0;
@@ -971,22 +968,22 @@ namespace garveRix
         /// Selection sort by X, done in place. It runs in O(n²) time, and points with equal X may
         /// change their relative order. An empty or one-element list is left unchanged.
         /// </summary>
-        public static void sort_pointarray_horizontal(List<Point> l)
+        public static void sort_pointarray_horizontal(List<Point> points)
         {
-            for (int i = 0; i < l.Count; i++)
+            for (int i = 0; i < points.Count; i++)
             {
-                int k = i;
-                for (int j = i + 1; j < l.Count; j++)
+                int min_index = i;
+                for (int j = i + 1; j < points.Count; j++)
                 {
-                    if (l[j].X < l[k].X) k = j;
+                    if (points[j].X < points[min_index].X) min_index = j;
                 }
                 // Skips swapping a point with itself when it is already the minimum.
-                if (k != i)
+                if (min_index != i)
                 {
                     Point temp;
-                    temp = l[i];
-                    l[i] = l[k];
-                    l[k] = temp;
+                    temp = points[i];
+                    points[i] = points[min_index];
+                    points[min_index] = temp;
                 }
             }
         }
