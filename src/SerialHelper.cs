@@ -35,71 +35,67 @@ namespace garveRix
         /// </summary>
         public static void send_usb(UsbHidPort usb, string text)
         {
-            bool is_packetsend = false;
             try
             {
-                char[] chTemp = text.ToCharArray();
+                char[] chars = text.ToCharArray();
                 // The leading byte is not payload, so one is taken off the report length.
                 int valodikuldes_length = ((HIDDevice)usb.SpecifiedDevice).InputReportLength - 1;
-                byte[] aTemp = new byte[valodikuldes_length + 1]; //sizeof(HIDP_CAPS)
+                byte[] report = new byte[valodikuldes_length + 1]; //sizeof(HIDP_CAPS)
 
 
                 // Integer division counts only the full reports. The characters left over are sent
                 // after this loop.
-                int sends_count = chTemp.Length / valodikuldes_length;
-                int k = 0;
-                int j = 0;
-                while (k < sends_count)
+                int sends_count = chars.Length / valodikuldes_length;
+                int report_index = 0;
+                int char_index = 0;
+                while (report_index < sends_count)
                 {
                     // For full reports the leading byte is the report index, starting at 0.
-                    aTemp[0] = (byte)k;
+                    report[0] = (byte)report_index;
 
-                    for (int i = 1; i <= valodikuldes_length & j < chTemp.Length; i++)
+                    for (int i = 1; i <= valodikuldes_length & char_index < chars.Length; i++)
                     {
                         // Convert.ToByte throws for a character above 255. The catch below then
                         // ends the send, so later reports are not sent, and passes the error on.
-                        aTemp[i] = Convert.ToByte(chTemp[j]);
+                        report[i] = Convert.ToByte(chars[char_index]);
 
-                        j++;
+                        char_index++;
                     }
                     if (usb.SpecifiedDevice != null)
                     {
 
 
-                        usb.SpecifiedDevice.SendData(aTemp);
-                        is_packetsend = true;
+                        usb.SpecifiedDevice.SendData(report);
                     }
                     
                     else
                     {
                         MessageBox.Show("Sorry but your device is not present. Plug it in!! ");
-                        is_packetsend = false;
 
                     }
-                    k++;
+                    report_index++;
                 }
                 // Sends the characters that did not fill a whole report.
-                if ((chTemp.Length % valodikuldes_length) != 0)
+                if ((chars.Length % valodikuldes_length) != 0)
                 {
                     // The last report is zero-padded, with nothing left of the report before it.
-                    Array.Clear(aTemp, 0, aTemp.Length);
-                    aTemp[0] = 1;
-                    for (int i = 1; i <= valodikuldes_length & j < chTemp.Length; i++)
+                    Array.Clear(report, 0, report.Length);
+                    report[0] = 1;
+                    for (int i = 1; i <= valodikuldes_length & char_index < chars.Length; i++)
                     {
-                        aTemp[i] = Convert.ToByte(chTemp[j]);
+                        report[i] = Convert.ToByte(chars[char_index]);
 
-                        j++;
+                        char_index++;
                     }
 
                     if (usb.SpecifiedDevice != null)
                     {
-                        usb.SpecifiedDevice.SendData(aTemp);
+                        usb.SpecifiedDevice.SendData(report);
                         string mystr = "";
-                        for (int i = 0; i < aTemp.Length; i++)
+                        for (int i = 0; i < report.Length; i++)
                         {
-                            mystr = mystr + aTemp[i] + " ";
+                            mystr = mystr + report[i] + " ";
                         }
-                        is_packetsend = true;
                     }
                 }
 
@@ -260,8 +256,8 @@ namespace garveRix
                     }
                     else
                     {
-                        uzenet ret = sor_feladatok.Dequeue();
-                        SerialHelper.serial_send(ret.usb, ret.kerdes);
+                        uzenet next_task = sor_feladatok.Dequeue();
+                        SerialHelper.serial_send(next_task.usb, next_task.kerdes);
                     }
                 }
             }
