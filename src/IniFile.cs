@@ -25,11 +25,11 @@ namespace garveRix
             string section = "";
             foreach (string line in File.ReadAllLines(path))
             {
-                string l = line.Trim();
-                if (l.StartsWith("[") && l.EndsWith("]"))
-                    section = l.Substring(1, l.Length - 2);
-                else if (section == Section && l.Contains("=") && l.Substring(0, l.IndexOf('=')).Trim() == Key)
-                    return l.Substring(l.IndexOf('=') + 1).Trim();
+                string trimmed = line.Trim();
+                if (trimmed.StartsWith("[") && trimmed.EndsWith("]"))
+                    section = trimmed.Substring(1, trimmed.Length - 2);
+                else if (section == Section && trimmed.Contains("=") && trimmed.Substring(0, trimmed.IndexOf('=')).Trim() == Key)
+                    return trimmed.Substring(trimmed.IndexOf('=') + 1).Trim();
             }
             return "";
         }
@@ -44,10 +44,10 @@ namespace garveRix
             int end = -1;
             for (int i = 0; i < lines.Count; i++)
             {
-                string l = lines[i].Trim();
-                if (l.StartsWith("[") && l.EndsWith("]"))
-                    section = l.Substring(1, l.Length - 2);
-                else if (section == Section && l.Contains("=") && l.Substring(0, l.IndexOf('=')).Trim() == Key)
+                string trimmed = lines[i].Trim();
+                if (trimmed.StartsWith("[") && trimmed.EndsWith("]"))
+                    section = trimmed.Substring(1, trimmed.Length - 2);
+                else if (section == Section && trimmed.Contains("=") && trimmed.Substring(0, trimmed.IndexOf('=')).Trim() == Key)
                 {
                     lines[i] = Key + "=" + Value;
                     File.WriteAllLines(path, lines);

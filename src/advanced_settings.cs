@@ -71,7 +71,6 @@ namespace garveRix
                 StreamReader textreader = new StreamReader(settings.app_path + "User\\advanced_settings.stg");
                 //Read all textlines
                 bool NoNumber = false;
-                string text = "";
                 // TryParse writes 0 on failure, so with any bad line all four are reset to
                 // defaults below rather than keeping partial values.
                 NoNumber |= !Int32.TryParse(textreader.ReadLine(), out max_tempdiff);

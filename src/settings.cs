@@ -189,13 +189,13 @@ namespace garveRix
         {
             colors.Clear();
             // For example, a colorprofile of "dark" opens "cs.dark.clr".
-            string lineTokens = "cs." + settings_list["colorprofile"];
+            string colorprofile_file = "cs." + settings_list["colorprofile"];
             StreamReader sr = null;
             try
             {
                 // Opening the file is kept apart from reading it, so a missing file fails here
                 // before sr can be used.
-                sr = new StreamReader(app_path + "User\\colorprofiles\\" + lineTokens + ".clr");
+                sr = new StreamReader(app_path + "User\\colorprofiles\\" + colorprofile_file + ".clr");
             }
             catch (Exception ex)
             {
@@ -208,11 +208,11 @@ namespace garveRix
                 {
                     // FromHtml accepts forms such as "#RRGGBB" or a named colour. A line it cannot
                     // parse, including an empty line, throws and stops the load.
-                    Color col = ColorTranslator.FromHtml(line);
+                    Color html_color = ColorTranslator.FromHtml(line);
                     // Rebuilding the colour from R, G and B gives it full alpha and drops any
                     // name, so only the RGB value is stored.
-                    Color col2 = Color.FromArgb(col.R, col.G, col.B);
-                    colors.Add(col2);
+                    Color rgb_color = Color.FromArgb(html_color.R, html_color.G, html_color.B);
+                    colors.Add(rgb_color);
                 }
                 sr.Close();
             }
