@@ -93,18 +93,18 @@ namespace garveRix
                     // The oven column is filled from the PC column without reading the oven again.
                     control.profiles[profile_num].value_table.BackColor = System.Drawing.Color.Green;
                     control.profiles[profile_num].preheat1_oven_temp_label.Text = control.profiles[profile_num].preheat1_pilot_temp_label.Text;
-                    control.profiles[profile_num].preheat2_oven_temp_label.Text = control.profiles[profile_num].preheat2_pilot_temp_label.Text; ;
-                    control.profiles[profile_num].preheat3_oven_temp_label.Text = control.profiles[profile_num].preheat3_pilot_temp_label.Text; ;
-                    control.profiles[profile_num].reflow_oven_temp_label.Text = control.profiles[profile_num].reflow_pilot_temp_label.Text; ;
-                    control.profiles[profile_num].preheat1_oven_time_label.Text = control.profiles[profile_num].preheat1_pilot_time_label.Text; ;
-                    control.profiles[profile_num].preheat2_oven_time_label.Text = control.profiles[profile_num].preheat2_pilot_time_label.Text; ;
-                    control.profiles[profile_num].preheat3_oven_time_label.Text = control.profiles[profile_num].preheat3_pilot_time_label.Text; ;
-                    control.profiles[profile_num].reflow_oven_time_label.Text = control.profiles[profile_num].reflow_pilot_time_label.Text; ;
-                    control.profiles[profile_num].hood_oven_label.Text = control.profiles[profile_num].hood_pilot_label.Text; ;
-                    control.profiles[profile_num].dooropen_oven_label.Text = control.profiles[profile_num].dooropen_pilot_label.Text; ;
-                    control.profiles[profile_num].bottomheat_oven_label.Text = control.profiles[profile_num].bottomheat_pilot_label.Text; ;
-                    control.profiles[profile_num].tempcorr_oven_label.Text = control.profiles[profile_num].tempcorr_pilot_label.Text; ;
-                    control.profiles[profile_num].trampup_oven_label.Text = control.profiles[profile_num].trampup_pilot_label.Text; ;
+                    control.profiles[profile_num].preheat2_oven_temp_label.Text = control.profiles[profile_num].preheat2_pilot_temp_label.Text;
+                    control.profiles[profile_num].preheat3_oven_temp_label.Text = control.profiles[profile_num].preheat3_pilot_temp_label.Text;
+                    control.profiles[profile_num].reflow_oven_temp_label.Text = control.profiles[profile_num].reflow_pilot_temp_label.Text;
+                    control.profiles[profile_num].preheat1_oven_time_label.Text = control.profiles[profile_num].preheat1_pilot_time_label.Text;
+                    control.profiles[profile_num].preheat2_oven_time_label.Text = control.profiles[profile_num].preheat2_pilot_time_label.Text;
+                    control.profiles[profile_num].preheat3_oven_time_label.Text = control.profiles[profile_num].preheat3_pilot_time_label.Text;
+                    control.profiles[profile_num].reflow_oven_time_label.Text = control.profiles[profile_num].reflow_pilot_time_label.Text;
+                    control.profiles[profile_num].hood_oven_label.Text = control.profiles[profile_num].hood_pilot_label.Text;
+                    control.profiles[profile_num].dooropen_oven_label.Text = control.profiles[profile_num].dooropen_pilot_label.Text;
+                    control.profiles[profile_num].bottomheat_oven_label.Text = control.profiles[profile_num].bottomheat_pilot_label.Text;
+                    control.profiles[profile_num].tempcorr_oven_label.Text = control.profiles[profile_num].tempcorr_pilot_label.Text;
+                    control.profiles[profile_num].trampup_oven_label.Text = control.profiles[profile_num].trampup_pilot_label.Text;
                     settings.ask_timer = true;
                 }
 
@@ -461,10 +461,10 @@ namespace garveRix
                                 MY_Process temp_proc = control.process_temporary.clone();
                                 string tovabb = "";
                                 bool range_error;
-                                bool isjo;
+                                bool logical_error;
                                 // A profile that fails the range check is not written to
                                 // oven_profiles.
-                                if (temp_proc.range_error_check(ref tovabb, out range_error, out isjo))
+                                if (temp_proc.range_error_check(ref tovabb, out range_error, out logical_error))
                                 {
                                 temp_proc.self_num = profile_num;
                                 control.oven_profiles[profile_num] = temp_proc;
