@@ -49,7 +49,7 @@ namespace garveRix
                 // plot image remains on screen.
                 if (fileInfo.Length > 0)
                 {
-                    control_lines.visbile_set();
+                    control_lines.visible_set();
                     string path = openFileDialog1.FileName;
                     StreamReader sr = new StreamReader(path);
                     string line;

@@ -252,7 +252,7 @@ namespace garveRix
             {
                 dg2.time = control_lines.top_line[control_lines.top_line.Count - 1].X + 60;
             }
-            control_lines.visbile_set();
+            control_lines.visible_set();
             hScrollBar1.Maximum = control_lines.top_line.Count;
             redraw();
         }

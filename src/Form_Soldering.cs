@@ -635,7 +635,7 @@ namespace garveRix
             // The first plotted point makes the measuring lines visible.
             if (control_lines.PCB_line_px.Count == 1)
             {
-                control_lines.visbile_set();
+                control_lines.visible_set();
             }
 
 

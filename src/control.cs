@@ -956,7 +956,7 @@ namespace garveRix
         /// <summary>
         /// Makes all three curves visible again.
         /// </summary>
-        public static void visbile_set()
+        public static void visible_set()
         {
             visible[0] = true;
             visible[1] = true;

@@ -29,7 +29,7 @@ namespace garveRix
         Point dragPoint;
         bool dragging;
         curve3 PCB_curve;
-        draw_panel3_items_functions draw_panel2;
+        draw_panel3_items_functions draw_panel3;
 
         private List<Color> colors = new List<Color>();
         public int time = 0;
@@ -44,7 +44,7 @@ namespace garveRix
             pb2 = pb1;
             this.colors = colors;
             this.time = time;
-            draw_panel2 = new draw_panel3_items_functions(pb2, colors, time);
+            draw_panel3 = new draw_panel3_items_functions(pb2, colors, time);
             // The initial curve3 copies an empty list and is replaced only by what Draw passes in.
             PCB_curve = new curve3(PCB_curve_px.ToArray());
         }
@@ -55,11 +55,11 @@ namespace garveRix
         public void Draw(Graphics g, List<Color> colors, String time1, List<List<Point>> PCB_curve)
         {
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            draw_panel2.draw_bg(g);
-            draw_panel2.draw_lines(g);
-            draw_panel2.draw_y_axis(g); //y axis with text
-            draw_panel2.draw_xaxis_lines(g,800); //the little lines of x axis
-            draw_panel2.draw_x_axis(g,800); //x axis
+            draw_panel3.draw_bg(g);
+            draw_panel3.draw_lines(g);
+            draw_panel3.draw_y_axis(g); //y axis with text
+            draw_panel3.draw_xaxis_lines(g,800); //the little lines of x axis
+            draw_panel3.draw_x_axis(g,800); //x axis
             
 
             // Each inner list is converted on its own. PCB_curve_px is reused, so it is cleared
@@ -74,7 +74,7 @@ namespace garveRix
                     Point p;
                     for (; j < PCB_curve[i].Count; j++)
                     {
-                        draw_panel2.translate_ctrlpt_real_to_px(PCB_curve[i][j].X, PCB_curve[i][j].Y, out x, out y);
+                        draw_panel3.translate_ctrlpt_real_to_px(PCB_curve[i][j].X, PCB_curve[i][j].Y, out x, out y);
                         p = new System.Drawing.Point(x, y);
                         PCB_curve_px.Add(p);
                     }

@@ -47,7 +47,7 @@ namespace garveRix.Tests
             control_lines.start_draw = 0;
             control_lines.measure = 1;
             control_lines.active = 0;
-            control_lines.visbile_set();
+            control_lines.visible_set();
             control.actual_program_num = 1;
             control.is_process = false;
             control.is_temporary = false;
